@@ -1,0 +1,12 @@
+using System;
+
+namespace DravoRia.Controls
+{
+    public class ExceptionHandler : Exception
+    {
+        public ExceptionHandler():base()
+        {
+
+        }
+    }
+}
