@@ -131,9 +131,9 @@ namespace BM_MTC
             Frame--;
             if (Frame < 0)
             {
-                // Casting truncates 29.97 to 29, so stepping back at fps29Drop lands on frame 28,
-                // not 29.
-                Frame = (int)GetFPS() - 1;
+                // Rounds 29.97 up, so stepping back at fps29Drop lands on frame 29, the last that
+                // AddFrame reaches.
+                Frame = (int)Math.Ceiling(GetFPS()) - 1;
                 Seconds--;
             }
             if (Seconds < 0)

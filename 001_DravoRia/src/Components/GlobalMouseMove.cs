@@ -2,6 +2,9 @@ using System.Windows.Forms;
 
 namespace DravoRia.Components
 {
+    public delegate void MouseMovedEvent(MouseEventArgs e);
+    public delegate void MouseLClickEvent(MouseEventArgs e);
+
     /// <summary>
     /// Sees messages before the form does; returning false always passes them on, so the
     /// application still receives every mouse event.
