@@ -4,10 +4,9 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using DravoRia.Controls._03Widgets.Preview.Widgets;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using static DravoRia.Controls._00Generic;
+using DravoRia.Controls._00Generic;
 
 namespace DravoRia
 {

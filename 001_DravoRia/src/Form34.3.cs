@@ -1,12 +1,7 @@
 using DravoRia.Components;
 using DravoRia.Controls;
 using DravoRia.Controls._00Generic;
-using DravoRia.Controls.Mesh;
-using DravoRia.Controls.MultiUploadControl;
-using DravoRia.Controls.OSC;
 using DravoRia.Controls.WibuSystems;
-using DravoRia.MTC;
-using Bespoke.Common.Osc;
 using GemBox.Spreadsheet;
 using Ionic.Zip;
 using Newtonsoft.Json;

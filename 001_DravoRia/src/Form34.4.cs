@@ -2,7 +2,6 @@ using DravoRia.Controls.ProjectTreeview;
 using DravoRia.Controls.WibuSystems;
 using DravoRia.Controls.Event;
 using GemBox.Spreadsheet;
-using GemBox.Spreadsheet.WinFormsUtilities;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

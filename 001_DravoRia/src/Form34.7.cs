@@ -1,30 +1,14 @@
-using ArtNet.Packets;
 using DravoRia.Controls;
 using DravoRia.Controls._00Generic;
-using DravoRia.Controls._00Generic.ComboBoxes;
-using DravoRia.Controls._00Generic.TreeViews;
 using DravoRia.Controls.Config;
-using DravoRia.Controls.Config.Content;
-using DravoRia.Controls.Config.Log;
-using DravoRia.Controls.Config.ManagerMode;
 using DravoRia.Controls.Config.Matrix;
-using DravoRia.Controls.Config.ScheduleMode;
-using DravoRia.Controls.Config.TextComposition;
 using DravoRia.Controls.Event;
-using DravoRia.Controls.Menus;
-using DravoRia.Controls.Player;
-using DravoRia.Controls.Player.BMVLC;
-using DravoRia.Controls.Stream;
 using DravoRia.Properties;
 using FFmpeg.AutoGen;
 using GemBox.Spreadsheet;
 using Ionic.Zip;
-using lib;
-using MIDIHandler;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using OSC;
-using Swordfish.NET.Collections;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -39,7 +23,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using VncSharp.Core;
 
 namespace DravoRia {
 	public partial class Form34 : Form {

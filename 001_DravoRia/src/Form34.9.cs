@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using static DravoRia._03_Functions;
 using Button = System.Windows.Forms.Button;
 
 namespace DravoRia

@@ -12,7 +12,6 @@ using Newtonsoft.Json.Linq;
 using FFmpeg.AutoGen;
 using DravoRia.Controls.Config.Clients;
 using DravoRia.Controls.Config.Matrix;
-using DravoRia.Bellecoder;
 using Newtonsoft.Json;
 
 namespace DravoRia

@@ -1,6 +1,5 @@
 using DravoRia.Controls;
 using DravoRia.Controls._00Generic;
-using GemBox.Spreadsheet.Tables;
 using Ionic.Zip;
 using Newtonsoft.Json.Linq;
 using System;

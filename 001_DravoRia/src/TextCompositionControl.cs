@@ -9,8 +9,6 @@ using Ionic.Zip;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
-using Newtonsoft.Json.Bson;
-using BM_Control;
 using DravoRia.Controls._00Generic;
 
 namespace DravoRia

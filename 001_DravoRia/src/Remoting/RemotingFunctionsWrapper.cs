@@ -10,7 +10,7 @@ using System.Reflection;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using static DravoRia.Utils;
+using static DravoRia.Remoting.Utils;
 using static DravoRia.config_control;
 
 namespace DravoRia.Remoting

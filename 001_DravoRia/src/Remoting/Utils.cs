@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DravoRia.Controls.Advanced_Timers;
 using DravoRia.Controls.SubMain;
 
 namespace DravoRia.Remoting

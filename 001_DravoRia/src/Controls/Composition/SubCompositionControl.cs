@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Linq;
 using System.Management;
-using BMTools;
 using System.Drawing;
 
 

@@ -5,7 +5,6 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Windows.Forms;
 using System.Management;
-using BMTools;
 
 
 namespace DravoRia.Controls.Composition

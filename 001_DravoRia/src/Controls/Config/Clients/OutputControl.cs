@@ -1,5 +1,4 @@
 using DravoRia.Controls._00Generic;
-using DravoRia.Scripting;
 using System;
 using System.Drawing;
 using System.Linq;
