@@ -199,9 +199,9 @@ namespace DravoRia
 
                 // Each command opens its own OSC sender and closes it right after sending. Nothing
                 // is kept open between clicks.
-                OSCSender sender = new OSCSender(ipClient.ToString(), 12223);
-                sender.Send(new OscMessage("/osc/shutdown"));
-                sender.Close();
+                OSCSender oscSender = new OSCSender(ipClient.ToString(), 12223);
+                oscSender.Send(new OscMessage("/osc/shutdown"));
+                oscSender.Close();
 
                 mainForm.write_gui_info("Shutdown Client: " + ipAdress.Text + " - " + DateTime.Now);
             }
@@ -221,9 +221,9 @@ namespace DravoRia
                     cutConnection();
                 }
 
-                OSCSender sender = new OSCSender(ipClient.ToString(), 12223);
-                sender.Send(new OscMessage("/osc/reboot"));
-                sender.Close();
+                OSCSender oscSender = new OSCSender(ipClient.ToString(), 12223);
+                oscSender.Send(new OscMessage("/osc/reboot"));
+                oscSender.Close();
 
                 mainForm.write_gui_info("Reboot Client: " + ipAdress.Text + " - " + DateTime.Now);
             }

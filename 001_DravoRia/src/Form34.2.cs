@@ -85,21 +85,6 @@ namespace DravoRia
         #endregion
 
 
-        private TcpClient client;
-        private TcpClient client_backup;
-        private UdpClient syncClient;
-        private System.Threading.Thread oscreceiver;
-        public List<SlotsElement> slotsList;
-        public List<ClientsControl> clients = new List<ClientsControl>();
-        private bool m_close;
-
-        private OSCListener listenerManager;
-        private OSCSender senderManager;
-
-        public config_control config_Control;
-
-        public Player player1;
-
         public PlaylistControl getPlaylistControl(string name = null)
         {
             // With no name, the currently playing playlist is used. This needs player1 to be set.
@@ -136,15 +121,6 @@ namespace DravoRia
         {
             return this.tabControl1;
         }
-
-        public BMButton btn_manager_mode;
-        private Label clock_lb;
-        public BMTabControl tabControl1;
-
-
-        public JArray pb_device = new JArray();
-        public int mTimeZone = 0;
-
 
         #region Client
         public void connect_Click(object sender, EventArgs e)
@@ -450,7 +426,5 @@ namespace DravoRia
             node_name_array_out = node_name_array;
             node_folder_array_out = node_folder_array;
         }
-
-        public System.Windows.Forms.Timer timer3;
     }
 }

@@ -407,7 +407,7 @@ namespace DravoRia
         }
 
         #region Client
-        public string client_send(int layer, string key, object token, LayerClass layerClass, Action<string> callback = null)
+        public string client_send(int layer, string key, object token, LayerClass layerClass = LayerClass.Layer, Action<string> callback = null)
         {
             if (this.m_useQueue)
 
@@ -415,7 +415,7 @@ namespace DravoRia
 
             return client_send_single(null, layer, key, token, layerClass);
         }
-        public string client_send(ClientsControl clientSingle, int layer, string key, object token, LayerClass layerClass, Action<string> callback = null)
+        public string client_send(ClientsControl clientSingle, int layer, string key, object token, LayerClass layerClass = LayerClass.Layer, Action<string> callback = null)
         {
             if (this.m_useQueue)
                 return client_send_single(clientSingle, layer, key, token, layerClass, callback);

@@ -90,7 +90,7 @@ namespace DravoRia
         public MasterSlotsControl MasterSlots;
         public List<OverlayControl> overlayList;
         public List<TextControl> textList;
-        public List<ClientsControl> clients;
+        public List<ClientsControl> clients = new List<ClientsControl>();
         private Control customControlOver = null;
         private Control customControlMove = null;
 

@@ -248,7 +248,7 @@ namespace DravoRia
                 mainForm.pb_device.Add(i);
                 mainForm.device_sync_time.Add(0);
             }
-            mainForm.setLayer(mainForm.pb_device.Count);
+            foreach (ClientsControl c in mainForm.clients) mainForm.setLayer(c.client);
 
             for (int i = 0; i < slotsList.Count(); i++)
             {

@@ -1003,10 +1003,9 @@ namespace DravoRia.Remoting
                     break;
 
 
-                case eventControlBtn.eventType.playlist:
-                case eventControlBtn.eventType.mixer:
-                case eventControlBtn.eventType.cutwork:
-                case eventControlBtn.eventType.pipwork:
+                case eventControlBtn.eventType.shortcut:
+                case eventControlBtn.eventType.continues:
+                case eventControlBtn.eventType.overaly:
                     foreach (System.Windows.Forms.TabPage tab in form.tabControl1.TabPages)
                     {
                         if (tab.Text == name)
