@@ -287,7 +287,7 @@ namespace DravoRia
                 debugger_write(null, s);
                 try
                 {
-                    JArray jArrray = JArray.Parse(s);
+                    JArray jArrray = (JArray)JObject.Parse(s)["result"];
                     for (int i = 0; i < jArrray.Count; i++)
                     {
                         JArray layerprops = (JArray)jArrray[i];
