@@ -255,7 +255,7 @@ namespace DravoRia
 
                         JArray events = new JArray();
 
-                        foreach (eventControlBtn button in eventPanel.Controls.OfType<eventControlBtn>())
+                        foreach (eventControlBtn button in eventPanel.Controls.OfType<Controls.Event.eventEmptyControl>().Select(c => c.bmPanel1.Controls["btn"]).OfType<eventControlBtn>())
                         {
                             events.Add(button.event_btn.Text);
                         }

@@ -369,7 +369,7 @@ namespace DravoRia
                 root.Add("playlists", this.json_playlists);
 
                 JArray tags = new JArray();
-                foreach (eventControlBtn eb in eventPanel.Controls.OfType<eventControlBtn>())
+                foreach (eventControlBtn eb in eventPanel.Controls.OfType<eventEmptyControl>().Select(c => c.bmPanel1.Controls["btn"]).OfType<eventControlBtn>())
                 {
                     tags.Add(eb.event_btn.Text);
                 }

@@ -352,6 +352,7 @@ namespace DravoRia
                 txLayer.Add("color", new JArray(txc.color));
                 txLayer.Add("soft", new JArray(txc.softLeftNum.Value, txc.softRightNum.Value, txc.softTopNum.Value, txc.softBottomNum.Value));
                 txLayer.Add("wrap", txc.wrap.Checked);
+                txLayer.Add("wrapWidth", txc.wrapWidth.Value);
                 txLayer.Add("pt", txc.pt.Value);
 
                 textLayers.Add(txLayer);
