@@ -748,7 +748,7 @@ namespace DravoRia.Remoting
 
 
                 case Utils.PlayerButtons.STOP:
-                    Utils.invokeControl(player.play_button, (Controls._00Generic.BMButton btn) =>
+                    Utils.invokeControl(player.stop_button, (Controls._00Generic.BMButton btn) =>
                     {
                         btn.PerformClick();
                     });
