@@ -1053,13 +1053,13 @@ namespace DravoRia
 				customControlPanel.Refresh();
 			}
 
-			// The first five variable rows are kept. The count excludes the grid's final row.
-			// Removing at index 5 repeatedly deletes every later user row.
+			// The first two variable rows, which save skips, are kept. The count excludes the
+			// grid's final row. Removing at index 2 repeatedly deletes every later user row.
 			var num4 = config_Control.dgw_variable.Rows.Count - 1;
-			var num5 = 5;
+			var num5 = 2;
 			while(num5 < num4)
 			{
-				config_Control.dgw_variable.Rows.RemoveAt(5);
+				config_Control.dgw_variable.Rows.RemoveAt(2);
 				num5++;
 			}
 
@@ -1128,9 +1128,8 @@ namespace DravoRia
 			var schedulerControl = config_Control.getSchedulerControl();
 			if(schedulerControl != null)
 			{
-				// OfType is lazy. Disposing while enumerating changes Controls during the loop, so
-				// some schedule controls can be skipped.
-				foreach(var scheduleControl in schedulerControl.Controls.OfType<ControlsV2.Config.Schedule.schedule_control>())
+				// The list is taken first, because disposing changes Controls during the loop.
+				foreach(var scheduleControl in schedulerControl.Controls.OfType<ControlsV2.Config.Schedule.schedule_control>().ToList())
 				{
 					scheduleControl.Dispose();
 				}
@@ -1143,9 +1142,8 @@ namespace DravoRia
 						var jobject18 = (JObject) jarray221[j];
 						var scheduleControl2 = new ControlsV2.Config.Schedule.schedule_control();
 						scheduleControl2.init(this);
-						// Building this DateTime throws on an invalid saved date. The value itself
-						// is not used.
-						new DateTime((int) jobject18["year"],
+						// Building this DateTime throws on an invalid saved date.
+						scheduleControl2.dateTimePicker1.Value = new DateTime((int) jobject18["year"],
 							(int) jobject18["month"],
 							(int) jobject18["day"],
 							(int) jobject18["hour"],

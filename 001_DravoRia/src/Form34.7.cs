@@ -74,11 +74,9 @@ namespace DravoRia {
 					c.Controls.Add(treeControl);
 					project_path = "C:\\content\\Project";
 					config_Control.clearSchedules();
-					// Row 0 and row 1 are kept, and removal is always at index 2. The upper bound
-					// shrinks as rows are removed, so the last row (likely the new-row
-					// placeholder) also stays. With 6 rows, rows 2 and 3 go and rows 0, 1 and 5
-					// remain.
-					for (int i = 2; i < config_Control.dgw_variable.Rows.Count - 1; i++) {
+					// Row 0 and row 1 are kept, and removal is always at index 2, until only they
+					// and the grid's final new-row placeholder remain.
+					while (config_Control.dgw_variable.Rows.Count - 1 > 2) {
 						config_Control.dgw_variable.Rows.RemoveAt(2);
 					}
 					config_Control.midiNewShow();
