@@ -117,7 +117,7 @@ namespace DravoRia
 
             lock (mainForm.json_filenames)
             {
-                PlaylistControl ctrl = mainForm.getPlaylistControl(null);
+                PlaylistControl ctrl = mainForm.getPlaylistControl();
                 if (ctrl == null) return;
 
                 // The selected slot index is used directly as an index into the playlist's row

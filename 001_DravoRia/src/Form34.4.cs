@@ -271,7 +271,7 @@ namespace DravoRia
 
             // The reset message is sent as a broadcast to UDP port 3322 on the local network, so
             // every listener on that port receives it. No reply is awaited.
-            IPEndPoint ip3 = new IPEndPoint(IPAddress.Parse("255.255.255.255"), 3322);
+            IPEndPoint ip3 = new IPEndPoint(IPAddress.Parse(broadcastAddress), 3322);
 
             Byte[] sendBytes = Encoding.ASCII.GetBytes("BMReset");
             client.Send(sendBytes, sendBytes.Length, ip3);

@@ -857,7 +857,7 @@ namespace DravoRia
 			var client = new UdpClient();
 			// Broadcasts "BM_Restart" on UDP port 8054 to the local network. This happens before
 			// connect is clicked.
-			var iPEndPoint = new IPEndPoint(IPAddress.Parse("255.255.255.255"), 8054);
+			var iPEndPoint = new IPEndPoint(IPAddress.Parse(broadcastAddress), 8054);
 			var bytes = Encoding.ASCII.GetBytes("BM_Restart");
 			client.Send(bytes, bytes.Length, iPEndPoint);
 			client.Close();

@@ -113,7 +113,7 @@ namespace DravoRia
             if (config_Control.backupSenderDisable.Checked) return;
 
             if (config_Control.backupSenderBroadcast.Checked)
-                senderManager = new OSCSender("255.255.255.255", 8099);
+                senderManager = new OSCSender(broadcastAddress, 8099);
             if (config_Control.backupSenderIP.Checked)
                 if (config_Control.backupSenderIPAdress.Text != "")
                 {

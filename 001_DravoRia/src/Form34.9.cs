@@ -15,7 +15,7 @@ namespace DravoRia
         //---------------------------------------------------------------------
         //osc communication functions
         //---------------------------------------------------------------------
-        public string sendToClient(ClientsControl clientSingle, int layer, string key, object token, LayerClass layerClass, Action<string> callback)
+        public string sendToClient(ClientsControl clientSingle, int layer, string key, object token, LayerClass layerClass, Action<string> callback = null)
         {
             try
             {

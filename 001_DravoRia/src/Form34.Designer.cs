@@ -255,6 +255,7 @@ namespace DravoRia
             this.toolStripSeparator1,
             this.moveMenuItem});
             this.customControl.Name = "customControl";
+            this.customControl.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.customControl_ItemClicked);
             this.customButtons.Name = "customButtons";
             this.customButtons.Text = "Button";
             this.customFaders.Name = "customFaders";
@@ -277,11 +278,13 @@ namespace DravoRia
             this.customControlItem.Name = "customControlItem";
             this.commandItem.Name = "commandItem";
             this.commandItem.Text = "Properties";
+            this.commandItem.Click += new System.EventHandler(this.commandItem_Click);
             this.moveItem.Name = "moveItem";
             this.moveItem.Text = "Move";
             this.moveItem.Click += new System.EventHandler(this.moveMenuItem_Click);
             this.removeItem.Name = "removeItem";
             this.removeItem.Text = "Remove";
+            this.removeItem.Click += new System.EventHandler(this.removeItem_Click);
             // 
             // cellMenuStrip
             // 

@@ -50,7 +50,7 @@ namespace DravoRia
         private string[] playlist_mesh_on = new string[6];
         private JArray temp_file_add = new JArray();
         public int count_abschnitte = 0;
-        public string ffmpeg_path = "\"" + AppDomain.CurrentDomain.BaseDirectory + "ffmpeg\\ffmpeg.exe\"";
+        public string ffmpeg_path = AppDomain.CurrentDomain.BaseDirectory + "ffmpeg\\ffmpeg.exe";
         public List<DataGridViewCell> copyCell = new List<DataGridViewCell>();
         private TabPage create_tab;
         public string thumb_path = null;
@@ -115,6 +115,11 @@ namespace DravoRia
         private Components.bgWorker m_Worker;
         public Components.bgWorker m_guiWorker;
         public bool multicastEnabled;
+        // Tweaks "broadcastAddress", "multicastGroup" and "ftpPort" point these elsewhere, e.g. at
+        // 127.0.0.1 for a run on one machine.
+        public string broadcastAddress = "255.255.255.255";
+        public string multicastGroup = "237.37.37.38";
+        public int ftpPort = 21;
 
         private int msgId;
         private Components.GlobalMouseMove m_mouseMove;
@@ -413,6 +418,9 @@ namespace DravoRia
                     {
                         loadOnStartupFile = m_recentList[0].ToString();
                     }
+                    if (tweaks.ContainsKey("broadcastAddress")) broadcastAddress = (string)tweaks["broadcastAddress"];
+                    if (tweaks.ContainsKey("multicastGroup")) multicastGroup = (string)tweaks["multicastGroup"];
+                    if (tweaks.ContainsKey("ftpPort")) ftpPort = (int)tweaks["ftpPort"];
                     // A remembered project that no longer exists is reported once and cleared, so
                     // startup continues with no project instead of failing later.
                     if (loadOnStartupFile != "" && !File.Exists(loadOnStartupFile))
@@ -493,7 +501,7 @@ namespace DravoRia
             {
                 // A time-to-live of 50 is passed to the group join. Any failure is swallowed, so a
                 // machine without a multicast-capable interface still starts.
-                syncClient.JoinMulticastGroup(IPAddress.Parse("237.37.37.38"), 50);
+                syncClient.JoinMulticastGroup(IPAddress.Parse(multicastGroup), 50);
             }
             catch (Exception)
             {
@@ -534,7 +542,7 @@ namespace DravoRia
             // The packet goes to the limited broadcast address on port 37375, not to the group
             // joined in startMulticast, so every host on the local segment receives it. Receivers
             // on the playback side have to listen on this port.
-            var EP = new IPEndPoint(IPAddress.Parse("255.255.255.255"), 37375);
+            var EP = new IPEndPoint(IPAddress.Parse(broadcastAddress), 37375);
             var buff = Encoding.UTF8.GetBytes(tempJson.ToString().Trim());
             // The datagram is a three-byte header followed by the UTF-8 JSON-RPC text, so a
             // 100-byte JSON body gives a 103-byte datagram. Receivers skip the first three bytes

@@ -110,6 +110,7 @@ namespace DravoRia
             // 
             this.take_button.BackColor = System.Drawing.Color.Transparent;
             this.take_button.BackgroundImage = global::DravoRia.Properties.Resources.bc_player_take_154x154;
+            this.take_button.Text = "Take";
             this.take_button.BackgroundImageClick = global::DravoRia.Properties.Resources.bc_player_take_click_154x154;
             this.take_button.BackgroundImageHover = global::DravoRia.Properties.Resources.bc_player_take_hover_154x154;
             this.take_button.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
@@ -135,6 +136,7 @@ namespace DravoRia
             // 
             this.take_fade_button.BackColor = System.Drawing.Color.Transparent;
             this.take_fade_button.BackgroundImage = global::DravoRia.Properties.Resources.bc_player_take_fade_154x154;
+            this.take_fade_button.Text = "Take Fade";
             this.take_fade_button.BackgroundImageClick = global::DravoRia.Properties.Resources.bc_player_take_fade_click_154x154;
             this.take_fade_button.BackgroundImageHover = global::DravoRia.Properties.Resources.bc_player_take_fade_hover;
             this.take_fade_button.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
@@ -160,6 +162,7 @@ namespace DravoRia
             // 
             this.prev_button.BackColor = System.Drawing.Color.Transparent;
             this.prev_button.BackgroundImage = global::DravoRia.Properties.Resources.bc_player_back;
+            this.prev_button.Text = "Prev";
             this.prev_button.BackgroundImageClick = global::DravoRia.Properties.Resources.bc_player_back_click;
             this.prev_button.BackgroundImageHover = global::DravoRia.Properties.Resources.bc_player_back_hover;
             this.prev_button.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
@@ -185,6 +188,7 @@ namespace DravoRia
             // 
             this.play_button.BackColor = System.Drawing.Color.Transparent;
             this.play_button.BackgroundImage = global::DravoRia.Properties.Resources.bc_player_play;
+            this.play_button.Text = "Play";
             this.play_button.BackgroundImageClick = global::DravoRia.Properties.Resources.bc_player_play_click;
             this.play_button.BackgroundImageHover = global::DravoRia.Properties.Resources.bc_player_play_hover;
             this.play_button.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
@@ -210,6 +214,7 @@ namespace DravoRia
             // 
             this.stop_button.BackColor = System.Drawing.Color.Transparent;
             this.stop_button.BackgroundImage = global::DravoRia.Properties.Resources.bc_player_stop;
+            this.stop_button.Text = "Stop";
             this.stop_button.BackgroundImageClick = global::DravoRia.Properties.Resources.bc_player_stop_click;
             this.stop_button.BackgroundImageHover = global::DravoRia.Properties.Resources.bc_player_stop_hover;
             this.stop_button.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
@@ -235,6 +240,7 @@ namespace DravoRia
             // 
             this.next_button.BackColor = System.Drawing.Color.Transparent;
             this.next_button.BackgroundImage = global::DravoRia.Properties.Resources.bc_player_next;
+            this.next_button.Text = "Next";
             this.next_button.BackgroundImageClick = global::DravoRia.Properties.Resources.bc_player_next_click;
             this.next_button.BackgroundImageHover = global::DravoRia.Properties.Resources.bc_player_next_hover;
             this.next_button.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
@@ -260,6 +266,7 @@ namespace DravoRia
             // 
             this.jump_button.BackColor = System.Drawing.Color.Transparent;
             this.jump_button.BackgroundImage = global::DravoRia.Properties.Resources.jump_130px;
+            this.jump_button.Text = "Jump";
             this.jump_button.BackgroundImageClick = global::DravoRia.Properties.Resources.jump_130px;
             this.jump_button.BackgroundImageHover = global::DravoRia.Properties.Resources.jump_hover_130px;
             this.jump_button.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
@@ -285,6 +292,7 @@ namespace DravoRia
             // 
             this.loop_button.BackColor = System.Drawing.Color.Transparent;
             this.loop_button.BackgroundImage = global::DravoRia.Properties.Resources.loop_on_130px;
+            this.loop_button.Text = "Loop";
             this.loop_button.BackgroundImageClick = global::DravoRia.Properties.Resources.loop_on_130px;
             this.loop_button.BackgroundImageHover = global::DravoRia.Properties.Resources.loop_on_hover_130px;
             this.loop_button.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
@@ -310,6 +318,7 @@ namespace DravoRia
             // 
             this.opacityFull.BackColor = System.Drawing.Color.Transparent;
             this.opacityFull.BackgroundImage = global::DravoRia.Properties.Resources.bc_player_lampe_an;
+            this.opacityFull.Text = "Full";
             this.opacityFull.BackgroundImageClick = global::DravoRia.Properties.Resources.bc_player_lampe_an_click;
             this.opacityFull.BackgroundImageHover = global::DravoRia.Properties.Resources.bc_player_lampe_an_hover;
             this.opacityFull.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
@@ -335,6 +344,7 @@ namespace DravoRia
             // 
             this.fade_to_black.BackColor = System.Drawing.Color.Transparent;
             this.fade_to_black.BackgroundImage = global::DravoRia.Properties.Resources.bc_player_lampe_aus;
+            this.fade_to_black.Text = "Black";
             this.fade_to_black.BackgroundImageClick = global::DravoRia.Properties.Resources.bc_player_lampe_aus_click;
             this.fade_to_black.BackgroundImageHover = global::DravoRia.Properties.Resources.bc_player_lampe_aus_hover;
             this.fade_to_black.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;

@@ -2166,7 +2166,8 @@ namespace DravoRia
         private void Dgw_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
             DataGridView dgw = sender as DataGridView;
-            if (dgw == null)
+            // Mono's grid also removes its rows while it is disposed, off its tab page.
+            if (dgw == null || !(dgw.Parent?.Parent is TabPage))
             {
                 return;
             }

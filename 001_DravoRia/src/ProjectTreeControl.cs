@@ -2309,7 +2309,7 @@ namespace DravoRia
                     string fps_filter = "";
                     if (mainForm.config_Control.getConverterFramerateConversion() == true)
                     {
-                        fps_filter = "-filter:v fps=fps= " + fps;
+                        fps_filter = "-filter:v fps=fps=" + fps;
                     }
 
                     // The fps filter is left out when the source already runs at the system rate.

@@ -29,6 +29,9 @@ namespace Engine
 
         static readonly object stateLock = new object();
         static int tcpPort = 8052;
+        // The loopback address that the engine and the matrix listen on (--ip): the program never
+        // uploads to a client at 127.0.0.1, so an upload run points the client at 127.0.0.2.
+        static IPAddress bindAddress = IPAddress.Loopback;
         static TcpListener engineListener;
         static List<TcpClient> connections = new List<TcpClient>();
         // Set by /osc/start or /osc/startWindow; the window size is 0 when not in window mode.
@@ -44,6 +47,10 @@ namespace Engine
             int matrixPort = 0;
             for (int i = 0; i < args.Length; i += 2)
             {
+                if (i + 1 < args.Length && args[i] == "--ip" && IPAddress.TryParse(args[i + 1], out bindAddress))
+                {
+                    continue;
+                }
                 if (i + 1 >= args.Length || !int.TryParse(args[i + 1], out int port))
                 {
                     return usage();
@@ -74,7 +81,7 @@ namespace Engine
 
         static int usage()
         {
-            Console.Error.WriteLine("usage: mono Engine.exe [--tcp 8052] [--osc 12223] [--matrix PORT]");
+            Console.Error.WriteLine("usage: mono Engine.exe [--ip 127.0.0.1] [--tcp 8052] [--osc 12223] [--matrix PORT]");
             return 1;
         }
 
@@ -95,7 +102,7 @@ namespace Engine
                 outputCount = outputs;
                 windowWidth = width;
                 windowHeight = height;
-                engineListener = new TcpListener(IPAddress.Loopback, tcpPort);
+                engineListener = new TcpListener(bindAddress, tcpPort);
                 engineListener.Start();
                 TcpListener listener = engineListener;
                 new Thread(() => acceptLoop(listener)) { IsBackground = true }.Start();
@@ -392,7 +399,7 @@ namespace Engine
         #region Matrix
         static void matrixLoop(int port)
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            TcpListener listener = new TcpListener(bindAddress, port);
             listener.Start();
             print("matrix listening on tcp " + port);
             while (true)

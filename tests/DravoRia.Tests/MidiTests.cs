@@ -26,9 +26,14 @@ namespace DravoRia.Tests
             sender.Connect(IPAddress.Loopback, port);
         }
 
-        void open()
+        // Midi posts time code to the context of the thread that creates it; without one (the
+        // default here) it raises the events in their order on the driver's thread.
+        void open(SynchronizationContext context = null)
         {
+            SynchronizationContext before = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(context);
             midi = new Midi();
+            SynchronizationContext.SetSynchronizationContext(before);
             midi.MidiNoteReceived += (s, e) => received.Add("note " + e.Channel + " " + e.Note + " " + e.Value);
             midi.MidiControlChangeReceived += (s, e) => received.Add("cc " + e.Channel + " " + e.Number + " " + e.Value);
             midi.MTCReceived += (s, e) => received.Add("mtc " + e.MTC.ToStringWithFPS());
@@ -146,16 +151,7 @@ namespace DravoRia.Tests
         public void TimeCodeIsPostedToTheContextOfTheCreatingThread()
         {
             RecordingContext context = new RecordingContext();
-            SynchronizationContext before = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(context);
-            try
-            {
-                open();
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(before);
-            }
+            open(context);
             send(0x90, 60, 1);
             send(0xF0, 0x7F, 0x7F, 0x01, 0x01, 0x61, 2, 3, 4, 0xF7);
 
