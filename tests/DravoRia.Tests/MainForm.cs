@@ -108,6 +108,17 @@ namespace DravoRia.Tests
             throw new TimeoutException("no message box with " + button);
         }
 
+        /// <summary>
+        /// File, New Project, answered Yes: the show is cleared, as a test that changes it leaves
+        /// it for the next.
+        /// </summary>
+        public void newShow()
+        {
+            click(() => get<ToolStripMenuItem>("newProjectToolStripMenuItem"));
+            answer("Yes");
+            ui_(() => { });
+        }
+
         /// <summary>Starts a click that may open a modal box, without waiting for it.</summary>
         public void click(Func<ToolStripItem> item) => form.BeginInvoke(new Action(() => item().PerformClick()));
 
