@@ -203,7 +203,7 @@ namespace DravoRia
                             // skipped.
                             if (tabControl1.TabPages[j].Tag == null)
                             {
-                                DataGridView dgw = (DataGridView)tabControl1.TabPages[j].Controls["dgw"];
+                                DataGridView dgw = (DataGridView)tabControl1.TabPages[j].Controls["playlistControl"].Controls["dgw"];
                                 JObject pl = new JObject();
                                 JArray files = new JArray();
                                 JArray duration = new JArray();
