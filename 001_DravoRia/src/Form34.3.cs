@@ -155,7 +155,7 @@ namespace DravoRia
                         config.Add("midi", ((ComboBox)config_Control.tabControl1.TabPages["midi"].Controls["midiInCombo"]).Text);
 
                         List<TreeNode> childNodes = new List<TreeNode>();
-                        AddChildren(childNodes, treeview.Nodes[0]);
+                        AddChildren(childNodes, treeview.Nodes["Project"]);
                         JArray treenodes = new JArray();
                         JArray parentNodes = new JArray();
                         JArray treenodesName = new JArray();
