@@ -132,9 +132,9 @@ namespace DravoRia
                 {
                     FileInfo file = new FileInfo(dialog.FileName);
 
-                    if (!Directory.Exists(@"C:\content\" + file.Name.Replace(file.Extension, "")))
+                    if (!Directory.Exists("C:/content/" + file.Name.Replace(file.Extension, "")))
                     {
-                        Directory.CreateDirectory(@"C:\content\" + file.Name.Replace(file.Extension, ""));
+                        Directory.CreateDirectory("C:/content/" + file.Name.Replace(file.Extension, ""));
 
                         foreach (JProperty prop in json_filenames.Children().OfType<JProperty>())
                         {
@@ -142,12 +142,12 @@ namespace DravoRia
                             // "fullname" is then repointed at the copy so the saved project refers
                             // to the bundled files. File.Copy throws if a source is missing, which
                             // leaves a partly filled folder behind.
-                            File.Copy(prop.Value["fullname"].ToString(), @"C:\content\" + file.Name.Replace(file.Extension, "") + @"\" + prop.Name);
-                            json_filenames[prop.Name]["fullname"] = @"C:\content\" + file.Name.Replace(file.Extension, "") + @"\" + prop.Name;
+                            File.Copy(prop.Value["fullname"].ToString(), "C:/content/" + file.Name.Replace(file.Extension, "") + "/" + prop.Name);
+                            json_filenames[prop.Name]["fullname"] = "C:/content/" + file.Name.Replace(file.Extension, "") + "/" + prop.Name;
                         }
                         // After bundling, the project path and the root tree label follow the
                         // bundle folder, so later saves work on the bundled copy.
-                        project_path = @"C:\content\" + file.Name.Replace(file.Extension, "");
+                        project_path = "C:/content/" + file.Name.Replace(file.Extension, "");
                         treeview.Nodes["Project"].Text = file.Name.Replace(file.Extension, "");
 
                         JObject config = new JObject();
