@@ -111,6 +111,7 @@ namespace DravoRia {
 					json_liveinputs = new JObject();
 					json_multirotation = new JObject();
 					json_subCompositions = new JObject();
+					json_webresource = new JObject();
 					pb_device = new JArray();
 					device_sync_time = new JArray();
 
