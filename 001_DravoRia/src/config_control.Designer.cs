@@ -617,6 +617,7 @@ namespace DravoRia
             this.durationShow.TabIndex = 32;
             this.durationShow.Text = "Show Durations as hh:mm:ss";
             this.durationShow.UseVisualStyleBackColor = true;
+            this.durationShow.CheckedChanged += new System.EventHandler(this.durationShow_CheckedChanged);
             // 
             // scrollPlaylist
             // 

@@ -145,6 +145,25 @@ namespace DravoRia
             mainForm.timeZoneLabel.Text = "UTC" + (timeZoneNum.Value < 0 ? "" : "+") + timeZoneNum.Value;
         }
 
+        /// <summary>
+        /// The playlists' duration cells change to the new form: seconds or hh:mm:ss.
+        /// </summary>
+        private void durationShow_CheckedChanged(object sender, EventArgs e)
+        {
+            if (mainForm == null)
+            {
+                return;
+            }
+            foreach (TabPage page in mainForm.tabControl1.TabPages)
+            {
+                PlaylistControl playlist = page.Controls["playlistControl"] as PlaylistControl;
+                if (playlist != null)
+                {
+                    playlist.setTime(durationShow.Checked);
+                }
+            }
+        }
+
         private void backupSender_CheckedChanged(object sender, EventArgs e)
         {
             if (mainForm != null && ((RadioButton)sender).Checked)
