@@ -1110,14 +1110,14 @@ namespace DravoRia
 				config_Control.backupSenderIPAdress.Text = maindoc["backupModeSenderIPAdress"].ToString();
 			}
 
-			if(maindoc.ContainsKey("crossfade") && !(bool) maindoc["crossfade"])
+			if(maindoc.ContainsKey("crossfade"))
 			{
-				config_Control.cross2.Checked = true;
+				if(!(bool) maindoc["crossfade"]) config_Control.cross2.Checked = true; else config_Control.cross1.Checked = true;
 			}
 
-			if(maindoc.ContainsKey("infoResolution") && (bool) maindoc["infoResolution"])
+			if(maindoc.ContainsKey("infoResolution"))
 			{
-				config_Control.infoResolution.Checked = true;
+				config_Control.infoResolution.Checked = (bool) maindoc["infoResolution"];
 			}
 
 			if(maindoc.ContainsKey("lockSlots"))
