@@ -29,8 +29,9 @@ namespace Engine
 
         static readonly object stateLock = new object();
         static int tcpPort = 8052;
-        // The loopback address that the engine and the matrix listen on (--ip): the program never
-        // uploads to a client at 127.0.0.1, so an upload run points the client at 127.0.0.2.
+        // The loopback address that the engine, its OSC and the matrix listen on (--ip): the
+        // program never uploads to a client at 127.0.0.1, so an upload run points the client at
+        // 127.0.0.2.
         static IPAddress bindAddress = IPAddress.Loopback;
         static TcpListener engineListener;
         static List<TcpClient> connections = new List<TcpClient>();
@@ -66,7 +67,7 @@ namespace Engine
 
             startEngine(outputCount, 0, 0);
 
-            OSCListener osc = new OSCListener(oscPort, "Engine OSC");
+            OSCListener osc = new OSCListener(oscPort, "Engine OSC", bindAddress);
             osc.OSCReceived += oscReceived;
             print("osc listening on udp " + oscPort);
 
