@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using DravoRia.Controls._00Generic;
 using DravoRia.Controls.Config.Clients;
@@ -219,6 +222,71 @@ namespace DravoRia.Tests
                 Assert.False(noEngine.connected || noEngine.connectBtn.state || noAddress.connected || noAddress.connectBtn.state);
                 Assert.True(show.client.connected);
             }
+        }
+
+        [Fact]
+        public void TheReaderSkipsBytesBeforeAFrameReadsItsLengthAndTakesOnlyAnswersWithAnId()
+        {
+            using (Show show = new Show(main))
+            {
+                // An engine of our own at 127.0.0.4 answers getMaxTextureSize as we choose.
+                TcpListener fake = new TcpListener(IPAddress.Parse("127.0.0.4"), 8052);
+                fake.Start();
+                try
+                {
+                    show.configClick("clients", () => (Button)Show.field(main.form.config_Control, "addClientBtn"));
+                    ClientsControl client = main.form.clients[1];
+                    main.ui_(() => client.setIpAddress("127.0.0.4"));
+                    main.ui_(() => main.form.connect.PerformClick());
+                    System.Threading.Tasks.Task<TcpClient> accepted = fake.AcceptTcpClientAsync();
+                    Assert.True(accepted.Wait(10000), "the client did not connect");
+                    using (TcpClient engine = accepted.Result)
+                    {
+                        engine.ReceiveTimeout = 10000;
+                        NetworkStream stream = engine.GetStream();
+                        JObject request;
+                        do
+                        {
+                            // "Bm!", the length least significant byte first, the JSON.
+                            byte[] head = take(stream, 6);
+                            Assert.Equal("Bm!", Encoding.ASCII.GetString(head, 0, 3));
+                            request = JObject.Parse(Encoding.UTF8.GetString(take(stream, head[3] | head[4] << 8 | head[5] << 16)));
+                        }
+                        while ((string)request["method"] != "getMaxTextureSize");
+
+                        Label textureSize = (Label)Show.field(client, "textureSize");
+                        stream.Write(new byte[] { 0, 13, 10, (byte)'x' }, 0, 4);
+                        answer(stream, new JObject { { "size", 1 } });
+                        answer(stream, new JObject { { "size", 4096 }, { "padding", new string('.', 300) }, { "id", request["id"] } });
+                        Assert.True(main.waitFor(() => textureSize.Text == "4096 px"));
+                    }
+                }
+                finally
+                {
+                    fake.Stop();
+                }
+            }
+        }
+
+        static byte[] take(NetworkStream stream, int count)
+        {
+            byte[] bytes = new byte[count];
+            for (int read = 0, n; read < count; read += n)
+            {
+                n = stream.Read(bytes, read, count - read);
+                Assert.True(n > 0, "the client closed the link");
+            }
+            return bytes;
+        }
+
+        /// <summary>
+        /// A frame as the engine sends it: "Bm!", the length most significant byte first, the JSON.
+        /// </summary>
+        static void answer(NetworkStream stream, JObject reply)
+        {
+            byte[] json = Encoding.UTF8.GetBytes(reply.ToString());
+            byte[] frame = new byte[] { 0x42, 0x6d, 0x21, (byte)(json.Length >> 16), (byte)(json.Length >> 8), (byte)json.Length }.Concat(json).ToArray();
+            stream.Write(frame, 0, frame.Length);
         }
 
         [Fact]
