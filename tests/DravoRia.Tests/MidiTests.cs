@@ -3,22 +3,30 @@ using System.Collections.Concurrent;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using BM_MTC;
 using Xunit;
 
 namespace DravoRia.Tests
 {
     // Bytes sent to the winmm stand-in (stubs/midi) come out as Midi's events. The stand-in has
-    // one device per process: other tests that open it belong in this collection.
-    [Collection("MIDI stand-in")]
+    // one device per process, which the main form opens at its start: it lets go of it while
+    // these tests run.
+    [Collection("Main form")]
     public class MidiTests : IDisposable
     {
+        readonly MainForm main;
+        readonly string portBefore = Environment.GetEnvironmentVariable("DRAVORIA_MIDI_PORT");
         Midi midi;
         UdpClient sender = new UdpClient();
         BlockingCollection<string> received = new BlockingCollection<string>();
 
-        public MidiTests()
+        ComboBox formInput() => (ComboBox)main.form.config_Control.tabControl1.TabPages["midi"].Controls["midiInCombo"];
+
+        public MidiTests(MainForm main)
         {
+            this.main = main;
+            main.ui_(() => formInput().SelectedIndex = -1);
             UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
             int port = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
             probe.Close();
@@ -66,6 +74,8 @@ namespace DravoRia.Tests
                 midi.CloseMidi_In();
             }
             sender.Close();
+            Environment.SetEnvironmentVariable("DRAVORIA_MIDI_PORT", portBefore);
+            main.ui_(() => formInput().SelectedIndex = 0);
         }
 
         [Fact]

@@ -5,11 +5,24 @@ using Xunit;
 namespace DravoRia.Tests
 {
     // Moving nodes by drag and drop, the context menus, save and load rest on the tree types'
-    // kinds, tags, roots and ancestry.
+    // kinds, tags, roots and ancestry. A tree with a handle is built on the main form's UI thread.
+    [Collection("Main form")]
     public class ProjectTreeTests
     {
+        readonly MainForm main;
+
+        public ProjectTreeTests(MainForm main)
+        {
+            this.main = main;
+        }
+
         [Fact]
         public void DropTakesTheSelectionAndKeepsItInItsSectionAndOutOfItsOwnBranch()
+        {
+            main.ui_(dropTakesTheSelection);
+        }
+
+        void dropTakesTheSelection()
         {
             // Built as ProjectTreeControl.init and the project load build it.
             BMTreeview tree = new BMTreeview();
@@ -38,6 +51,7 @@ namespace DravoRia.Tests
             Assert.NotSame(dragged.getRootNode(), comp.getRootNode());
             Assert.Same(project, dragged.getRootNode());
             Assert.Null(new TreeFile().getTreeView());
+            tree.Dispose();
         }
 
         [Fact]
