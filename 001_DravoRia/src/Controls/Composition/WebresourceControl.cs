@@ -63,6 +63,8 @@ namespace DravoRia.Controls.Composition
             webresource.Add("width", this.width.Value);
             webresource.Add("height", this.height.Value);
             webresource.Add("fps", this.fps.Value);
+            // The tree's remove reads files, as a new web resource has them.
+            webresource.Add("files", new JArray());
             if (handle == null)
             {
                 handle = mainForm.treeControl.createHandle();
