@@ -2425,7 +2425,10 @@ namespace DravoRia
                     dgw.ClearSelection();
                     if (IndexFromMouseDown.ColumnIndex == 0)
                     {
-                        dgw.Rows[IndexFromMouseDown.RowIndex].Selected = true;
+                        DataGridViewRow row = dgw.Rows[IndexFromMouseDown.RowIndex];
+                        row.Selected = true;
+                        // Mono's grid selects the clicked cell alone after this event.
+                        dgw.BeginInvoke(new Action(() => row.Selected = true));
                     }
                     else
                     {
