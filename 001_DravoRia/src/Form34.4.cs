@@ -205,6 +205,7 @@ namespace DravoRia
                             checkRenamePlaylistToolstrip(tabControl1.SelectedTab.Text, txt.Text + "(" + i.ToString() + ")");
                             TabPage tp = tabControl1.SelectedTab;
                             renameTabPage(ref tp, txt.Text + "(" + i.ToString() + ")");
+                            break;
 
                         }
                     }
