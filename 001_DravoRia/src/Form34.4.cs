@@ -104,7 +104,7 @@ namespace DravoRia
                 {
                     // Row links are stored in the Tag of column 1 as "Playlist|<tab name>". A
                     // match clears both the shown value and the link.
-                    if (c.dgw.Rows[i].Cells[1].Tag != null && c.dgw.Rows[i].Cells[1].Tag.ToString().Contains("Playlist|" + text))
+                    if (c.dgw.Rows[i].Cells[1].Tag != null && c.dgw.Rows[i].Cells[1].Tag.ToString() == "Playlist|" + text)
                     {
                         c.dgw.Rows[i].Cells[1].Value = "";
                         c.dgw.Rows[i].Cells[1].Tag = "";
@@ -121,7 +121,7 @@ namespace DravoRia
                 if (c == null) { continue; }
                 for (int i = 0; i < c.dgw.Rows.Count; i++)
                 {
-                    if (c.dgw.Rows[i].Cells[1].Tag != null && c.dgw.Rows[i].Cells[1].Tag.ToString().Contains("Playlist|" + before))
+                    if (c.dgw.Rows[i].Cells[1].Tag != null && c.dgw.Rows[i].Cells[1].Tag.ToString() == "Playlist|" + before)
                     {
                         c.dgw.Rows[i].Cells[1].Value = after;
                         c.dgw.Rows[i].Cells[1].Tag = "Playlist|" + after;
