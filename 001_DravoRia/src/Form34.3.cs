@@ -671,6 +671,12 @@ namespace DravoRia
                     {
                         dgw.Rows[index].Cells[dgw.Columns.Count - 1].Value = Math.Round((double)(double)json_compositions[file]["duration"]);
                     }
+                    // Slots it does not fill stay empty, as in a file's row.
+                    for (int i = 1; i < dgw.Columns.Count - 1; i++)
+                    {
+                        dgw.Rows[index].Cells[i].Value = "";
+                        dgw.Rows[index].Cells[i].Tag = "";
+                    }
                     // A composition fills one slot per listed file, starting at column 1, all
                     // labelled with the composition name.
                     for (int i = 0; i < json_compositions[file]["files"].Count<JToken>(); i++)
@@ -691,6 +697,12 @@ namespace DravoRia
                     else
                     {
                         dgw.Rows[index].Cells[dgw.Columns.Count - 1].Value = Math.Round((double)(double)json_textcompositions[file]["duration"]);
+                    }
+                    // Slots it does not fill stay empty, as in a file's row.
+                    for (int i = 1; i < dgw.Columns.Count - 1; i++)
+                    {
+                        dgw.Rows[index].Cells[i].Value = "";
+                        dgw.Rows[index].Cells[i].Tag = "";
                     }
                     for (int i = 0; i < json_textcompositions[file]["files"].Count<JToken>(); i++)
                     {
