@@ -277,7 +277,7 @@ namespace DravoRia.Tests
         }
 
         [Fact]
-        public void RenamedCompositionIsRenamedInThePlaylist()
+        public void RenamedCompositionIsRenamedInThePlaylistBesideOneNeverOpened()
         {
             string clip = gui.make("clip.mp4", "-f lavfi -i testsrc=size=320x240:rate=25 -t 2 -pix_fmt yuv420p");
             gui.addSlot();
@@ -285,20 +285,25 @@ namespace DravoRia.Tests
             gui.drop(clip);
             string c = handle("clip.mp4");
             string comp = gui.create("Composition", "addComposition");
+            string unopened = gui.create("Composition", "addComposition");
+            gui.press(node(unopened));
+            gui.key(tree, Keys.Control | Keys.Return);
+            Assert.Equal("1/|/|/|10/", row(0));
+
             gui.show(comp);
             gui.press(node(c));
             gui.dropOn(gui.editorGrid(treeControl.composition), 0);
             main.ui_(() => treeControl.composition.close_btn.PerformClick());
-
             gui.press(node(comp));
             gui.key(tree, Keys.Control | Keys.Return);
-            Assert.Equal("1/|New Composition/" + c + "|New Composition/|10/", row(0));
+            Assert.Equal("2/|New Composition/" + c + "|New Composition/|10/", row(1));
 
             gui.menu(treeControl, "renameComposition");
             gui.typeLabel("Intro");
             Assert.Equal("Intro", (string)form.json_compositions[comp]["name"]);
             Assert.Equal("Intro", main.ui_(() => node(comp).Text));
-            Assert.Equal("1/|Intro/" + c + "|Intro/|10/", row(0));
+            Assert.Equal("2/|Intro/" + c + "|Intro/|10/", row(1));
+            Assert.Equal("1/|/|/|10/", row(0));
         }
 
         [Fact]
