@@ -288,20 +288,20 @@ namespace DravoRia
             }           
 
             // Only the first matching open editor is relabelled. The comparison uses the editor's
-            // current name_lb text against the node's handle.
-            if (composition != null && composition.name_lb.Text == node.Name)
+            // current name_lb text against the node's old name.
+            if (composition != null && composition.name_lb.Text == node.Text)
             {
                 composition.Name = name;
                 composition.name_lb.Text = name;
 
             }
-            else if (textcomposition != null && textcomposition.name_lb.Text == node.Name)
+            else if (textcomposition != null && textcomposition.name_lb.Text == node.Text)
             {
                 textcomposition.Name = name;
                 textcomposition.name_lb.Text = name;
 
             }
-            else if (rotationcomp != null && rotationcomp.name_lb.Text == node.Name)
+            else if (rotationcomp != null && rotationcomp.name_lb.Text == node.Text)
             {
                 rotationcomp.Name = name;
                 rotationcomp.name_lb.Text = name;
