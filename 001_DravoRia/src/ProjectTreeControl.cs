@@ -892,6 +892,14 @@ namespace DravoRia
             {
                 mainForm.json_textcompositions.Remove(treeNode.Name);
             }
+            else if (mainForm.json_subCompositions.ContainsKey(treeNode.Name))
+            {
+                mainForm.json_subCompositions.Remove(treeNode.Name);
+            }
+            else if (mainForm.json_webresource.ContainsKey(treeNode.Name))
+            {
+                mainForm.json_webresource.Remove(treeNode.Name);
+            }
 
 
 
