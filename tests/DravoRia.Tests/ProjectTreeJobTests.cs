@@ -145,7 +145,7 @@ namespace DravoRia.Tests
         }
 
         [Fact]
-        public void DeletingAFolderUnlinksItsMediaAndLeavesAnEmptyPlaceInCompositions()
+        public void DeleteKeyTakesEntriesOutOfTheirStoresAndLeavesEmptyPlacesInCompositions()
         {
             Directory.CreateDirectory(Path.Combine(gui.folder, "Show"));
             gui.make("Show/a.png", "-f lavfi -i color=red:size=64x48 -frames:v 1");
@@ -165,6 +165,15 @@ namespace DravoRia.Tests
             Assert.Equal(0, main.ui_(() => root("Project").Nodes.Count));
             Assert.Empty(form.json_filenames);
             Assert.Equal(new[] { "", "" }, form.json_compositions[comp]["files"].Select(f => (string)f));
+
+            foreach (string entry in new[] { gui.create("SubComposition", "toolStripMenuItem7"), gui.create("Web", "toolStripMenuItem8") })
+            {
+                gui.press(node(entry));
+                gui.key(tree, Keys.Delete);
+                Assert.Empty(main.ui_(() => tree.Nodes.Find(entry, true)));
+            }
+            Assert.Empty(form.json_subCompositions);
+            Assert.Empty(form.json_webresource);
         }
 
         [Fact]
@@ -304,6 +313,22 @@ namespace DravoRia.Tests
             Assert.Equal("Intro", main.ui_(() => node(comp).Text));
             Assert.Equal("2/|Intro/" + c + "|Intro/|10/", row(1));
             Assert.Equal("1/|/|/|10/", row(0));
+        }
+
+        [Fact]
+        public void RenamingWhileTheEditorIsOpenKeepsTheNewNameOnClose()
+        {
+            gui.addSlot();
+            string text = gui.create("TextComposition", "toolStripMenuItem2");
+            gui.show(text);
+            gui.press(node(text));
+            gui.menu(treeControl, "renameComposition");
+            gui.typeLabel("Words");
+            Assert.Equal("Words", main.ui_(() => treeControl.textcomposition.name_lb.Text));
+
+            main.ui_(() => treeControl.textcomposition.close_btn.PerformClick());
+            Assert.Equal("Words", (string)form.json_textcompositions[text]["name"]);
+            Assert.Equal("Words", main.ui_(() => node(text).Text));
         }
 
         [Fact]
