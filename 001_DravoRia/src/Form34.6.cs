@@ -764,7 +764,7 @@ namespace DravoRia
         /// <summary>
         /// Both sleeps block the calling thread for more than 4 s in total. The old image is
         /// disposed and the new one is loaded on the UI thread, and both steps take the same lock
-        /// on thumb_pic. If the new file never appears, the disposed image stays assigned.
+        /// on thumb_pic. If the new file never appears, the picture stays empty.
         /// </summary>
         public void change_thumb(string path) {
             try {
@@ -775,7 +775,8 @@ namespace DravoRia
                     thumb_pic.BeginInvoke(new Action(() =>
                      {
                         lock (thumb_pic) {
-                            thumb_pic.Image.Dispose();
+                            thumb_pic.Image?.Dispose();
+                            thumb_pic.Image = null;
                         }
                      }));
                 }
