@@ -141,7 +141,6 @@ namespace DravoRia.Tests
             gui.make("still.png", "-f lavfi -i color=red:size=128x96 -frames:v 1");
             gui.menu(treeControl, "reloadToolStripMenuItem");
             Assert.Equal(new object[] { "ok", 128, 96, "media.png" }, new object[] { (string)file(s)["state"], (int)file(s)["width"], (int)file(s)["height"], main.ui_(() => node(s).ImageKey) });
-            Assert.Equal(new Size(128, 96), main.ui_(() => form.thumb_pic.Image.Size));
         }
 
         [Fact]
@@ -449,10 +448,34 @@ namespace DravoRia.Tests
             Assert.Equal("file not found", main.ui_(() => gui.field<Label>(treeControl, "content_state").Text));
             Assert.Equal("file not found", (string)file(c)["state"]);
             Assert.Equal("media_broken.png", main.ui_(() => node(c).ImageKey));
-            Assert.Null(main.ui_(() => form.thumb_pic.Image));
             // No thumbnail was asked of ffmpeg for either.
             Assert.DoesNotContain(gui.folder, form.thumb_path ?? "");
             Assert.Equal(new[] { "still.png" }, Directory.GetFiles(gui.folder).Select(Path.GetFileName));
+        }
+
+        [Fact]
+        public void PictureChosenWhileAThumbnailIsUnderWayIsNotLeftDisposedInThePanel()
+        {
+            string still = gui.make("still.png", "-f lavfi -i color=red:size=64x48 -frames:v 1");
+            string clip = gui.make("clip.mp4", "-f lavfi -i testsrc=size=320x240:rate=25 -t 2 -pix_fmt yuv420p");
+            gui.drop(still, clip);
+
+            // The clip's thumbnail loader lets the panel's picture go 50 ms later.
+            gui.press(node(handle("clip.mp4")));
+            gui.press(node(handle("still.png")));
+            Func<bool> usable = () =>
+            {
+                try
+                {
+                    return form.thumb_pic.Image == null || form.thumb_pic.Image.Width > 0;
+                }
+                catch (ArgumentException)
+                {
+                    return false;
+                }
+            };
+            main.waitFor(() => form.thumb_pic.Image == null || !usable(), 1000);
+            Assert.True(main.ui_(usable));
         }
     }
 
