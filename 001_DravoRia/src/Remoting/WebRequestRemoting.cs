@@ -170,7 +170,7 @@ namespace DravoRia.Remoting
                 }
                 catch (Exception e)
                 {
-                    response["error"] = e.Message;
+                    response["error"] = (e.InnerException ?? e).Message;
                 }
             } else
             {
