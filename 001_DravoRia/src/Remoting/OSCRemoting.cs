@@ -89,10 +89,11 @@ namespace DravoRia.Remoting
                 if (addressParts[0] != "osc")
                     return;
 
-                // The rewritten address from checkVariable is stored back on e only; addressParts
-                // was split before this, so routing below still uses the original parts.
                 if (addressParts[1] != "variable")
+                {
                     e.address = mainForm.config_Control.checkVariable(e.address);
+                    addressParts = e.address.Substring(1).Split('/');
+                }
 
                 string objectName = addressParts[1];
                 // After dropping "osc" and the object name, the remaining path segments come first
