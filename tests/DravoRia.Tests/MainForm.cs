@@ -110,13 +110,15 @@ namespace DravoRia.Tests
 
         /// <summary>
         /// File, New Project, answered Yes: the show is cleared, as a test that changes it leaves
-        /// it for the next.
+        /// it for the next. The handler runs on in the box's own loop; its last step gives
+        /// device_sync_time a new array.
         /// </summary>
         public void newShow()
         {
+            Newtonsoft.Json.Linq.JArray before = ui_(() => form.device_sync_time);
             click(() => get<ToolStripMenuItem>("newProjectToolStripMenuItem"));
             answer("Yes");
-            ui_(() => { });
+            Assert.True(waitFor(() => form.device_sync_time != before && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")), "New Project did not end");
         }
 
         /// <summary>Starts a click that may open a modal box, without waiting for it.</summary>

@@ -24,8 +24,7 @@ namespace DravoRia.Tests
         {
             this.main = main;
             form = main.form;
-            RemoteControlTests.postToForm(main);
-            RemoteControlTests.newShow(main);
+            main.newShow();
             UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
             int port = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
             probe.Close();
@@ -44,7 +43,7 @@ namespace DravoRia.Tests
                 form.player1.stop_button.PerformClick();
                 form.player1.bmFader2.Value = 100;
             });
-            RemoteControlTests.newShow(main);
+            main.newShow();
         }
 
         void chooseInput(int index)

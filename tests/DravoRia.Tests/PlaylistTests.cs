@@ -16,13 +16,13 @@ namespace DravoRia.Tests
         {
             this.main = main;
             gui = new Gui(main);
-            gui.newShow();
+            main.newShow();
             gui.addSlot();
         }
 
         public void Dispose()
         {
-            gui.newShow();
+            main.newShow();
         }
 
         Form34 form => main.form;

@@ -24,14 +24,14 @@ namespace DravoRia.Tests
         {
             this.main = main;
             gui = new Gui(main);
-            gui.newShow();
+            main.newShow();
             // Under the test host the program's folder comes without its closing separator.
             form.ffmpeg_path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ffmpeg\\ffmpeg.exe");
         }
 
         public void Dispose()
         {
-            gui.newShow();
+            main.newShow();
         }
 
         Form34 form => main.form;
@@ -533,19 +533,6 @@ namespace DravoRia.Tests
             return main.ui_(() => form.debugger.Text.Substring(before));
         }
 
-        bool boxOpen() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm");
-
-        /// <summary>
-        /// File, New Project, Yes, waited for until the show is new: the shared newShow may return
-        /// while its message box is still closing.
-        /// </summary>
-        public void newShow()
-        {
-            Assert.True(main.waitFor(() => !boxOpen()));
-            ProjectTreeControl before = form.treeControl;
-            main.newShow();
-            Assert.True(main.waitFor(() => form.treeControl != before && !boxOpen()));
-        }
 
         public T field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
 

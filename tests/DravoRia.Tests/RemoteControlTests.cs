@@ -32,39 +32,12 @@ namespace DravoRia.Tests
         {
             this.main = main;
             form = main.form;
-            postToForm(main);
-            newShow(main);
+            main.newShow();
         }
 
         public void Dispose()
         {
-            newShow(main);
-        }
-
-        // MainForm.newShow can come back while New Project still runs in the message box's loop;
-        // its last step gives device_sync_time a new array.
-        internal static void newShow(MainForm main)
-        {
-            JArray before = main.ui_(() => main.form.device_sync_time);
             main.newShow();
-            Assert.True(main.waitFor(() => main.form.device_sync_time != before));
-        }
-
-        // Mono's WindowsFormsSynchronizationContext posts to one control, made by the first thread
-        // that made a control: when a test made one on its own thread before the form started,
-        // the form's posts (await continuations, time code) never run. This points it at the form.
-        internal static void postToForm(MainForm main)
-        {
-            FieldInfo control = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
-            main.ui_(() =>
-            {
-                if (control != null && ((Control)control.GetValue(null)).InvokeRequired)
-                {
-                    Control here = new Control();
-                    here.CreateControl();
-                    control.SetValue(null, here);
-                }
-            });
         }
 
         // Opens the config panel at a page, as its button does, for the action.

@@ -41,12 +41,12 @@ namespace DravoRia.Tests
                 return new object[] { form.save_project, find<NumericUpDown>(config, "defaultFade").Value, config.timeZoneNum.Value, config.systemFps.SelectedIndex,
                     config.cross1.Checked, find<TextBox>(config, "ip_matrix").Text, config.durationShow.Checked };
             });
-            newShow();
+            main.newShow();
         }
 
         public void Dispose()
         {
-            newShow();
+            main.newShow();
             main.ui_(() =>
             {
                 config_control config = form.config_Control;
@@ -61,14 +61,6 @@ namespace DravoRia.Tests
             if (recentBefore == null) File.Delete(recentFile); else File.WriteAllText(recentFile, recentBefore);
         }
 
-        // main.newShow can return while the box's own loop runs the rest of the click; the show
-        // is new once the handler has put in a new json_filenames, its last step.
-        void newShow()
-        {
-            JObject before = main.ui_(() => form.json_filenames);
-            main.newShow();
-            Assert.True(main.waitFor(() => form.json_filenames != before));
-        }
 
         static T find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true)[0];
 
@@ -205,7 +197,7 @@ namespace DravoRia.Tests
             JObject saved = JObject.Parse(File.ReadAllText(file));
             Assert.Equal(handle, (string)saved["config"][handle]["handle"]);
 
-            newShow();
+            main.newShow();
             Assert.Empty(main.ui_(() => form.slotsList));
             main.call("loadFile", file);
 
@@ -311,7 +303,7 @@ namespace DravoRia.Tests
         public void NewProjectClearsTheShow()
         {
             buildShow();
-            newShow();
+            main.newShow();
 
             main.ui_(() =>
             {
@@ -387,7 +379,7 @@ namespace DravoRia.Tests
 
             save(file);
             Assert.Equal(seconds, (decimal)JObject.Parse(File.ReadAllText(file))["playlists"]["00-new playlist"]["duration"][0]);
-            newShow();
+            main.newShow();
             main.call("loadFile", file);
             Assert.Equal(TimeSpan.FromSeconds((double)seconds), duration());
 
@@ -407,7 +399,7 @@ namespace DravoRia.Tests
             JObject project = JObject.Parse(File.ReadAllText(file));
             project["playlists"]["00-new playlist"]["files"][0][1] = "lost.mp4";
             File.WriteAllText(file, project.ToString());
-            newShow();
+            main.newShow();
 
             form.BeginInvoke(new Action(() => main.call("loadFile", file)));
             Assert.Equal("Load File. Missing Files: " + Environment.NewLine + "1 Playlistentrys Not Found" + Environment.NewLine + "1 Contentfiles Not Found" + Environment.NewLine + pic, main.answer("OK"));
