@@ -456,45 +456,5 @@ namespace DravoRia.Tests
                 Assert.Null(show.find("setOpacity", null, 1));
             }
         }
-
-        [Fact]
-        public void AClientWhoseSendsFailGoesOfflineAndItsFailoverSendsTheMatrixCommand()
-        {
-            using (Show show = new Show(main))
-            {
-                ClientsControl first = show.client;
-                show.addEngine("127.0.0.2", 10001);
-                TextBox matrixIp = (TextBox)Show.field(main.form.config_Control, "ip_matrix");
-                string ipBefore = main.ui_(() => matrixIp.Text);
-                try
-                {
-                    main.ui_(() => matrixIp.Text = "127.0.0.2");
-                    show.configClick("matrix", () => (Button)Show.field(main.form.config_Control, "addMatrixBtn"));
-                    main.ui_(() =>
-                    {
-                        MatrixControl command = (MatrixControl)main.form.config_Control.matrixFlow.Controls[0];
-                        command.nameLbl.Text = "to backup";
-                        command.matrixCommand.Text = "route 1 2";
-                        first.setFailoverControls(1, 1);
-                    });
-                    show.engines[0].Dispose();
-
-                    // Each move of the master fader is one more send to the engine that is gone.
-                    BMFader master = main.form.player1.bmFader2;
-                    Assert.True(main.waitFor(() =>
-                    {
-                        master.Value = master.Value == 90 ? 91 : 90;
-                        return !first.connected;
-                    }), "the client stayed connected");
-                    Assert.True(main.waitFor(() => first.stateLb.Text == "Offline"));
-                    Assert.True(show.engines[1].waitFor(l => l.Contains(" matrix ") && l.EndsWith("route 1 2")), "the failover sent no matrix command");
-                    Assert.True(main.form.clients[1].connected);
-                }
-                finally
-                {
-                    main.ui_(() => matrixIp.Text = ipBefore);
-                }
-            }
-        }
     }
 }

@@ -542,18 +542,7 @@ namespace DravoRia.Tests
         public void key(Control control, Keys keys) => raise(control, "OnKeyDown", new KeyEventArgs(keys));
 
         /// <summary>Makes a media file in the test's folder with Debian's ffmpeg.</summary>
-        public string make(string name, string arguments)
-        {
-            string path = Path.Combine(folder, name);
-            ProcessStartInfo startInfo = new ProcessStartInfo("/usr/bin/ffmpeg", "-v error -y " + arguments + " \"" + path + "\"");
-            startInfo.UseShellExecute = false;
-            using (Process ffmpeg = Process.Start(startInfo))
-            {
-                ffmpeg.WaitForExit();
-                Assert.Equal(0, ffmpeg.ExitCode);
-            }
-            return path;
-        }
+        public string make(string name, string arguments) => VideoStreamDecoderTests.make(folder, name, arguments);
 
         /// <summary>Files dragged from the file manager over the tree: the effect it allows.</summary>
         public DragDropEffects enter(params string[] files)

@@ -23,8 +23,10 @@ namespace DravoRia.Tests
             Directory.Delete(folder, true);
         }
 
-        // Makes a clip with Debian's ffmpeg.
-        private string make(string name, string arguments)
+        private string make(string name, string arguments) => make(folder, name, arguments);
+
+        /// <summary>Makes a media file in a folder with Debian's ffmpeg.</summary>
+        internal static string make(string folder, string name, string arguments)
         {
             string path = Path.Combine(folder, name);
             ProcessStartInfo startInfo = new ProcessStartInfo("/usr/bin/ffmpeg", "-v error -y " + arguments + " \"" + path + "\"");
