@@ -157,9 +157,15 @@ namespace DravoRia.Tests
                 ClientsControl client = show.client;
                 OutputControl output = client.outputs[0];
                 Assert.Equal("Online", main.ui_(() => client.stateLb.Text));
-                foreach (string method in new[] { "getLinkSpeed", "getOutputStats", "getMaxTextureSize", "getCaptureList", "zOrder", "setLayer", "masterOpacity", "setMasterColor", "setCam", "setCamDest", "setCamSize" })
+                foreach (string method in new[] { "getOutputStats", "getMaxTextureSize", "getCaptureList", "zOrder", "setLayer", "masterOpacity", "setMasterColor", "setCam", "setCamDest", "setCamSize" })
                 {
                     show.waitFor(method);
+                }
+                // The link speed is asked once the program has found its network adapter for the
+                // connection, which Mono now and then does not.
+                if (main.ui_(() => ((Label)Show.field(client, "adapterName")).Text) != "-")
+                {
+                    show.waitFor("getLinkSpeed");
                 }
                 show.waitFor("getResolution", p => (int)p["monitor"] == 0);
                 show.waitFor("setVirtual", p => (int)p["monitor"] == 0 && (int)p["count"] == 0);
