@@ -67,16 +67,7 @@ namespace DravoRia.Tests
         }
 
         /// <summary>A button of a config page, clicked as a user does: with the page open.</summary>
-        public void configClick(string page, Func<Button> button)
-        {
-            main.ui_(() =>
-            {
-                if (!main.form.config_button.state) main.form.config_button.PerformClick();
-                main.form.config_Control.tabControl1.SelectedTab = main.form.config_Control.tabControl1.TabPages[page];
-                button().PerformClick();
-                main.form.config_button.PerformClick();
-            });
-        }
+        public void configClick(string page, Func<Button> button) => main.inConfig(page, config => button().PerformClick());
 
         /// <summary>A picture made here and imported into the project tree; returns its handle.</summary>
         public string picture(string name, Color color)

@@ -70,6 +70,27 @@ namespace DravoRia.Tests
         /// <summary>Calls a method of the form on its UI thread, private ones too.</summary>
         public object call(string name, params object[] args) => ui_(() => typeof(Form34).GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args));
 
+        /// <summary>
+        /// Runs on the UI thread with the config panel open at a page, as a user clicks there (Mono
+        /// clicks only a button that it could select); the panel is left as it was.
+        /// </summary>
+        public T inConfig<T>(string page, Func<config_control, T> action) => ui_(() =>
+        {
+            bool open = form.config_button.state;
+            if (!open) form.config_button.PerformClick();
+            form.config_Control.tabControl1.SelectedTab = form.config_Control.tabControl1.TabPages[page];
+            try
+            {
+                return action(form.config_Control);
+            }
+            finally
+            {
+                if (!open) form.config_button.PerformClick();
+            }
+        });
+
+        public void inConfig(string page, Action<config_control> action) => inConfig(page, config => { action(config); return 0; });
+
         /// <summary>Polls until the condition holds, on the UI thread.</summary>
         public bool waitFor(Func<bool> condition, int milliseconds = 10000)
         {

@@ -48,14 +48,14 @@ namespace DravoRia.Tests
 
         void chooseInput(int index)
         {
-            RemoteControlTests.inConfig(main, "midi", config => ((ComboBox)config.getTabPageControl("midi", "midiInCombo")).SelectedIndex = index);
+            main.inConfig("midi", config => ((ComboBox)config.getTabPageControl("midi", "midiInCombo")).SelectedIndex = index);
         }
 
         // A row of the midi tab: channel, note or "CC" + number, name, action, OSC address,
         // VALUE1, VALUE2.
         void map(params string[] cells)
         {
-            RemoteControlTests.inConfig(main, "midi", config => ((DataGridView)config.getTabPageControl("midi", "dgw_midi")).Rows.Add(cells));
+            main.inConfig("midi", config => ((DataGridView)config.getTabPageControl("midi", "dgw_midi")).Rows.Add(cells));
         }
 
         void send(params byte[] bytes)

@@ -645,17 +645,16 @@ namespace DravoRia.Tests
 
         // Config opened on a page, a button pressed there (a hidden button takes no click), config
         // left as it was.
-        void config(Func<Button> button) => main.ui_(() =>
+        void config(Func<Button> button)
         {
-            bool open = form.config_Control.Parent.Visible;
-            if (!open) form.config_button.PerformClick();
-            Button b = button();
-            Control page = b;
-            while (!(page is TabPage)) page = page.Parent;
-            form.config_Control.tabControl1.SelectedTab = (TabPage)page;
-            b.PerformClick();
-            if (!open) form.config_button.PerformClick();
-        });
+            string page = main.ui_(() =>
+            {
+                Control b = button();
+                while (!(b is TabPage)) b = b.Parent;
+                return b.Name;
+            });
+            main.inConfig(page, config => button().PerformClick());
+        }
 
         /// <summary>Config, Slots, Add.</summary>
         public void addSlot() => config(() => field<Button>(form.config_Control.slotsCont, "Add"));

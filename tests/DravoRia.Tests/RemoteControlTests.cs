@@ -40,20 +40,6 @@ namespace DravoRia.Tests
             main.newShow();
         }
 
-        // Opens the config panel at a page, as its button does, for the action.
-        internal static void inConfig(MainForm main, string page, Action<config_control> action)
-        {
-            main.ui_(() =>
-            {
-                Form34 form = main.form;
-                bool shown = form.config_button.state;
-                if (!shown) form.config_button.PerformClick();
-                form.config_Control.tabControl1.SelectedTab = form.config_Control.getTabControlPage(page);
-                action(form.config_Control);
-                if (!shown) form.config_button.PerformClick();
-            });
-        }
-
         T find<T>(string name) where T : Control
         {
             return main.ui_(() => (T)form.Controls.Find(name, true)[0]);
@@ -106,7 +92,7 @@ namespace DravoRia.Tests
 
         void remoting(bool on)
         {
-            inConfig(main, "remoting", config =>
+            main.inConfig("remoting", config =>
             {
                 ((CheckBox)config.getTabPageControl("remoting", "tcpEnable")).Checked = on;
                 ((CheckBox)config.getTabPageControl("remoting", "httpEnable")).Checked = on;
@@ -427,7 +413,7 @@ namespace DravoRia.Tests
         schedule_control addSchedule(DateTime time, string code)
         {
             schedule_control schedule = null;
-            inConfig(main, "schedule", config =>
+            main.inConfig("schedule", config =>
             {
                 ((Button)config.getTabPageControl("schedule", "addScheduleBtn")).PerformClick();
                 schedule = config.getSchedulerControl().Controls.OfType<schedule_control>().Last();

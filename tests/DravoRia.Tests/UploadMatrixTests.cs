@@ -41,7 +41,7 @@ namespace DravoRia.Tests
         /// <summary>The matrix tab pointed at the stand-in, with a command added by its button.</summary>
         MatrixControl matrixCommand(string name, string lines)
         {
-            return inConfig("matrix", () =>
+            return main.inConfig("matrix", config =>
             {
                 setting("ip_matrix").Text = "127.0.0.1";
                 ((NumericUpDown)setting("port_matrix")).Value = matrixPort;
@@ -56,32 +56,10 @@ namespace DravoRia.Tests
         /// <summary>The lines that the matrix stand-in got, without time and peer.</summary>
         static string[] matrixLines(StandIn matrix) => matrix.lines.Where(l => l.Contains(" matrix 127.")).Select(l => l.Substring(l.IndexOf(' ', l.IndexOf(" matrix 127.") + 8) + 1)).ToArray();
 
-        /// <summary>
-        /// Runs on the UI thread with the config panel open at a tab, as a user clicks there (Mono
-        /// clicks only a button that it could select); closes the panel again.
-        /// </summary>
-        T inConfig<T>(string page, System.Func<T> action)
-        {
-            return main.ui_(() =>
-            {
-                bool open = main.form.config_button.state;
-                if (!open) main.form.config_button.PerformClick();
-                main.form.config_Control.tabControl1.SelectedTab = main.form.config_Control.tabControl1.TabPages[page];
-                try
-                {
-                    return action();
-                }
-                finally
-                {
-                    if (!open) main.form.config_button.PerformClick();
-                }
-            });
-        }
-
         /// <summary>A client added in config's clients tab and connected with its button.</summary>
         ClientsControl connect(string ip)
         {
-            ClientsControl client = inConfig("clients", () =>
+            ClientsControl client = main.inConfig("clients", config =>
             {
                 main.form.config_Control.addClient(new JObject { { "nameClient", "Client " + ip }, { "ipClient", ip } });
                 ClientsControl c = main.form.clients.Last();
@@ -229,7 +207,7 @@ namespace DravoRia.Tests
                         setting("matrix_send_main").Text = "main 1\r\nmain 2";
                         setting("matrix_send_backup").Text = "backup 1";
                     });
-                    inConfig("matrix", () => { ((Button)command.Controls.Find("sendBtn", true)[0]).PerformClick(); return 0; });
+                    main.inConfig("matrix", config => ((Button)command.Controls.Find("sendBtn", true)[0]).PerformClick());
                     sent(matrix, "#route 2 2");
                     main.ui_(() => main.get<Button>("btn_matrix_main").PerformClick());
                     sent(matrix, "main 2");
