@@ -43,6 +43,38 @@ namespace DravoRia
             clock.Start();
         }
 
+        private void file_btn_Click(object sender, EventArgs e)
+        {
+            bmTabControl1.SelectedTab = tree;
+        }
+
+        private void custom_btn_Click(object sender, EventArgs e)
+        {
+            bmTabControl1.SelectedTab = remoting;
+        }
+
+        /// <summary>
+        /// Opens the config panel at its clients page, as About does at its page.
+        /// </summary>
+        private void gotoClients_Click(object sender, EventArgs e)
+        {
+            if (!config_button.state)
+            {
+                config_button.PerformClick();
+            }
+            config_Control.tabControl1.SelectedTab = config_Control.getTabControlPage("clients");
+        }
+
+        /// <summary>
+        /// Cancels the running upload. Its file and the rest stay queued, and the upload timer
+        /// starts them again only when Upload is pressed.
+        /// </summary>
+        private void abortUpload_Click(object sender, EventArgs e)
+        {
+            upload.Enabled = false;
+            worker.CancelAsync();
+        }
+
         /// <summary>
         /// Shows the "noSlots" placeholder in the centre panel; loading a show with slots removes it.
         /// </summary>
@@ -53,7 +85,7 @@ namespace DravoRia
             label.Name = "noSlots";
             label.Text = "No slots yet: add them in Config, Slots.";
             label.AutoSize = true;
-            label.Dock = DockStyle.Top;
+            label.Dock = DockStyle.Bottom;
             centerPanel.Controls.Add(label);
         }
 
@@ -106,7 +138,7 @@ namespace DravoRia
                         file_transfer.BeginInvoke(new Action(() => progressRow.Cells["progress"].Value = percent));
                     }
                 }
-                request.GetResponse().Close();
+                if (worker.CancellationPending) request.Abort(); else request.GetResponse().Close();
             }
             catch (Exception ex)
             {

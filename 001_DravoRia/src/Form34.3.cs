@@ -352,7 +352,9 @@ namespace DravoRia
             {
                 try
                 {
-                    config_Control.custom_logo.Image = new Bitmap(dataPath + "logo.png");
+                    // GDI+ gets the full path, as File.Exists sees it: under Mono it does not
+                    // map the backslashes itself.
+                    config_Control.custom_logo.Image = new Bitmap(Path.GetFullPath(dataPath + "logo.png"));
                 }
                 catch
                 {

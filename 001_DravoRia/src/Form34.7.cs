@@ -371,6 +371,7 @@ namespace DravoRia {
 		}
 
 		private void upload_btn_Click(object sender, EventArgs e) {
+			upload.Enabled = true;
 			// All multi-rotation bitmaps are regenerated before the content check, so the check
 			// sees the current files.
 			foreach (JProperty m in json_multirotation.Children().OfType<JProperty>()) {
@@ -426,7 +427,9 @@ namespace DravoRia {
 							if (!Directory.Exists(project_path + "\\multi")) {
 								Directory.CreateDirectory(project_path + "\\multi");
 							}
-							bm.Save(project_path + "\\multi\\" + handle + ".bmp");
+							// GDI+ gets the full path, as the file functions see it: under Mono it
+							// does not map the backslashes itself.
+							bm.Save(Path.GetFullPath(project_path + "\\multi\\" + handle + ".bmp"));
 							result = project_path + "\\multi\\" + handle + ".bmp";
 						} catch {
 							debugger_write(null, "Check Multi");
@@ -496,7 +499,7 @@ namespace DravoRia {
 			try {
 				// Runs on the worker thread. Grid visibility changes go through BeginInvoke, and
 				// the lock only serialises threads that lock file_transfer.
-				while (upload_files.Count > 0) {
+				while (upload_files.Count > 0 && !worker.CancellationPending) {
 					lock (file_transfer) {
 						if (!file_transfer.Visible) {
 							file_transfer.BeginInvoke(new Action(() => {

@@ -64,6 +64,7 @@ namespace DravoRia
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
+            this.mainPanel = new System.Windows.Forms.Panel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.treePanel = new DravoRia.Controls._00Generic.BMPanel();
             this.bmTabControl1 = new DravoRia.Controls._00Generic.BMTabControl();
@@ -345,6 +346,16 @@ namespace DravoRia
             this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
             this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
             // 
+            // mainPanel: the centre column at the sizes its controls are designed for (the
+            // playlist area 1530x740, the config panel 1302x719); a smaller window scrolls it.
+            // 
+            this.mainPanel.AutoScroll = true;
+            this.mainPanel.AutoScrollMinSize = new System.Drawing.Size(0, 1190);
+            this.mainPanel.Controls.Add(this.tableLayoutPanel2);
+            this.mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.mainPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.mainPanel.Name = "mainPanel";
+            // 
             // tableLayoutPanel1
             // 
             this.tableLayoutPanel1.ColumnCount = 4;
@@ -355,7 +366,7 @@ namespace DravoRia
             this.tableLayoutPanel1.RowCount = 1;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.Controls.Add(this.treePanel, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.mainPanel, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.masterSlotsControl1, 2, 0);
             this.tableLayoutPanel1.Controls.Add(this.correctionControl1, 3, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -384,16 +395,18 @@ namespace DravoRia
             this.bmPanel6.Name = "bmPanel6";
             this.file_btn.Location = new System.Drawing.Point(3, 3);
             this.file_btn.Name = "file_btn";
-            this.file_btn.Size = new System.Drawing.Size(80, 24);
+            this.file_btn.Size = new System.Drawing.Size(72, 24);
             this.file_btn.Text = "Files";
-            this.info_btn.Location = new System.Drawing.Point(89, 3);
+            this.file_btn.Click += new System.EventHandler(this.file_btn_Click);
+            this.info_btn.Location = new System.Drawing.Point(79, 3);
             this.info_btn.Name = "info_btn";
-            this.info_btn.Size = new System.Drawing.Size(80, 24);
+            this.info_btn.Size = new System.Drawing.Size(72, 24);
             this.info_btn.Text = "Info";
-            this.custom_btn.Location = new System.Drawing.Point(175, 3);
+            this.custom_btn.Location = new System.Drawing.Point(155, 3);
             this.custom_btn.Name = "custom_btn";
-            this.custom_btn.Size = new System.Drawing.Size(80, 24);
+            this.custom_btn.Size = new System.Drawing.Size(72, 24);
             this.custom_btn.Text = "Custom";
+            this.custom_btn.Click += new System.EventHandler(this.custom_btn_Click);
             // 
             // bmTabControl1
             // 
@@ -489,22 +502,42 @@ namespace DravoRia
             this.label20.Location = new System.Drawing.Point(160, 34);
             this.label20.Name = "label20";
             this.label20.Text = "MTC";
+            this.connect.BackgroundImage = global::DravoRia.Properties.Resources.remote_connect;
+            this.connect.BackgroundImageClick = global::DravoRia.Properties.Resources.remote_connect_click;
+            this.connect.BackgroundImageHover = global::DravoRia.Properties.Resources.remote_connect_hover;
+            this.connect.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.connect.Location = new System.Drawing.Point(6, 58);
             this.connect.Name = "connect";
             this.connect.Size = new System.Drawing.Size(90, 28);
             this.connect.Text = "Connect";
             this.connect.Click += new System.EventHandler(this.connect_Click);
             this.connect.MouseEnter += new System.EventHandler(this.mouseEnter);
+            this.upload_btn.BackgroundImage = global::DravoRia.Properties.Resources.remote_file_upload;
+            this.upload_btn.BackgroundImageClick = global::DravoRia.Properties.Resources.remote_file_upload_click;
+            this.upload_btn.BackgroundImageHover = global::DravoRia.Properties.Resources.remote_file_upload_hover;
+            this.upload_btn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.upload_btn.Location = new System.Drawing.Point(102, 58);
             this.upload_btn.Name = "upload_btn";
             this.upload_btn.Size = new System.Drawing.Size(90, 28);
             this.upload_btn.Text = "Upload";
             this.upload_btn.Click += new System.EventHandler(this.upload_btn_Click);
             this.upload_btn.MouseEnter += new System.EventHandler(this.mouseEnter);
+            this.abortUpload.BackgroundImage = global::DravoRia.Properties.Resources.events_abort;
+            this.abortUpload.BackgroundImageClick = global::DravoRia.Properties.Resources.events_abort_click;
+            this.abortUpload.BackgroundImageHover = global::DravoRia.Properties.Resources.events_abort_hover;
+            this.abortUpload.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.abortUpload.Location = new System.Drawing.Point(198, 58);
             this.abortUpload.Name = "abortUpload";
             this.abortUpload.Size = new System.Drawing.Size(90, 28);
             this.abortUpload.Text = "Abort Upload";
+            this.abortUpload.Click += new System.EventHandler(this.abortUpload_Click);
+            this.btn_manager_mode.BackgroundImage = global::DravoRia.Properties.Resources.remote_operator_mode;
+            this.btn_manager_mode.BackgroundImageClick = global::DravoRia.Properties.Resources.remote_operator_mode_click;
+            this.btn_manager_mode.BackgroundImageHover = global::DravoRia.Properties.Resources.remote_operator_mode_hover;
+            this.btn_manager_mode.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.btn_manager_mode.BackgroundImageToggle = global::DravoRia.Properties.Resources.remote_chillout_mode;
+            this.btn_manager_mode.BackgroundImageToggleClick = global::DravoRia.Properties.Resources.remote_chillout_mode_click;
+            this.btn_manager_mode.BackgroundImageToggleHover = global::DravoRia.Properties.Resources.remote_chillout_mode_hover;
             this.btn_manager_mode.Location = new System.Drawing.Point(6, 92);
             this.btn_manager_mode.Name = "btn_manager_mode";
             this.btn_manager_mode.Size = new System.Drawing.Size(90, 28);
@@ -512,11 +545,25 @@ namespace DravoRia
             this.btn_manager_mode.Toggle = true;
             this.btn_manager_mode.Click += new System.EventHandler(this.btn_manager_mode_Click);
             this.btn_manager_mode.MouseEnter += new System.EventHandler(this.mouseEnter);
+            this.config_button.BackgroundImage = global::DravoRia.Properties.Resources.playlist_setup;
+            this.config_button.BackgroundImageClick = global::DravoRia.Properties.Resources.playlist_setup_click;
+            this.config_button.BackgroundImageHover = global::DravoRia.Properties.Resources.playlist_setup_hover;
+            this.config_button.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.config_button.BackgroundImageToggle = global::DravoRia.Properties.Resources.playlist_setup;
+            this.config_button.BackgroundImageToggleClick = global::DravoRia.Properties.Resources.playlist_setup_click;
+            this.config_button.BackgroundImageToggleHover = global::DravoRia.Properties.Resources.playlist_setup_hover;
             this.config_button.Location = new System.Drawing.Point(102, 92);
             this.config_button.Name = "config_button";
             this.config_button.Size = new System.Drawing.Size(90, 28);
             this.config_button.Text = "Config";
             this.config_button.Toggle = true;
+            this.master_slots.BackgroundImage = global::DravoRia.Properties.Resources.playlist_bright;
+            this.master_slots.BackgroundImageClick = global::DravoRia.Properties.Resources.playlist_bright_click;
+            this.master_slots.BackgroundImageHover = global::DravoRia.Properties.Resources.playlist_bright_hover;
+            this.master_slots.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.master_slots.BackgroundImageToggle = global::DravoRia.Properties.Resources.playlist_bright;
+            this.master_slots.BackgroundImageToggleClick = global::DravoRia.Properties.Resources.playlist_bright_click;
+            this.master_slots.BackgroundImageToggleHover = global::DravoRia.Properties.Resources.playlist_bright_hover;
             this.master_slots.Location = new System.Drawing.Point(198, 92);
             this.master_slots.Name = "master_slots";
             this.master_slots.Size = new System.Drawing.Size(90, 28);
@@ -524,6 +571,13 @@ namespace DravoRia
             this.master_slots.Toggle = true;
             this.master_slots.Click += new System.EventHandler(this.switch_master_function_Click);
             this.master_slots.MouseEnter += new System.EventHandler(this.mouseEnter);
+            this.switch_function.BackgroundImage = global::DravoRia.Properties.Resources.playlist_color;
+            this.switch_function.BackgroundImageClick = global::DravoRia.Properties.Resources.playlist_color_click;
+            this.switch_function.BackgroundImageHover = global::DravoRia.Properties.Resources.playlist_color_hover;
+            this.switch_function.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.switch_function.BackgroundImageToggle = global::DravoRia.Properties.Resources.playlist_color;
+            this.switch_function.BackgroundImageToggleClick = global::DravoRia.Properties.Resources.playlist_color_click;
+            this.switch_function.BackgroundImageToggleHover = global::DravoRia.Properties.Resources.playlist_color_hover;
             this.switch_function.Location = new System.Drawing.Point(6, 126);
             this.switch_function.Name = "switch_function";
             this.switch_function.Size = new System.Drawing.Size(90, 28);
@@ -540,6 +594,7 @@ namespace DravoRia
             this.gotoClients.Name = "gotoClients";
             this.gotoClients.Size = new System.Drawing.Size(90, 28);
             this.gotoClients.Text = "Clients";
+            this.gotoClients.Click += new System.EventHandler(this.gotoClients_Click);
             this.label46.AutoSize = true;
             this.label46.Location = new System.Drawing.Point(6, 164);
             this.label46.Name = "label46";
@@ -570,31 +625,43 @@ namespace DravoRia
             this.bmPanel2.Controls.Add(this.removePlaylist_btn);
             this.bmPanel2.Controls.Add(this.tab_move_left);
             this.bmPanel2.Controls.Add(this.tab_move_right);
-            this.bmPanel2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.bmPanel2.Height = 32;
+            this.bmPanel2.Dock = System.Windows.Forms.DockStyle.Left;
+            this.bmPanel2.Width = 24;
             this.bmPanel2.Name = "bmPanel2";
-            this.addPlaylist_btn.Location = new System.Drawing.Point(3, 2);
+            this.addPlaylist_btn.BackgroundImage = global::DravoRia.Properties.Resources.playlist_add;
+            this.addPlaylist_btn.BackgroundImageClick = global::DravoRia.Properties.Resources.playlist_add_click;
+            this.addPlaylist_btn.BackgroundImageHover = global::DravoRia.Properties.Resources.playlist_add_hover;
+            this.addPlaylist_btn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.addPlaylist_btn.Location = new System.Drawing.Point(1, 2);
             this.addPlaylist_btn.Name = "addPlaylist_btn";
-            this.addPlaylist_btn.Size = new System.Drawing.Size(28, 28);
+            this.addPlaylist_btn.Size = new System.Drawing.Size(22, 22);
             this.addPlaylist_btn.Text = "+";
             this.addPlaylist_btn.Click += new System.EventHandler(this.addPlaylist_btn_Click);
             this.addPlaylist_btn.MouseEnter += new System.EventHandler(this.mouseEnter);
-            this.removePlaylist_btn.Location = new System.Drawing.Point(35, 2);
+            this.removePlaylist_btn.BackgroundImage = global::DravoRia.Properties.Resources.playlist_delete;
+            this.removePlaylist_btn.BackgroundImageClick = global::DravoRia.Properties.Resources.playlist_delete_click;
+            this.removePlaylist_btn.BackgroundImageHover = global::DravoRia.Properties.Resources.playlist_delete_hover;
+            this.removePlaylist_btn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.removePlaylist_btn.Location = new System.Drawing.Point(1, 28);
             this.removePlaylist_btn.Name = "removePlaylist_btn";
-            this.removePlaylist_btn.Size = new System.Drawing.Size(28, 28);
+            this.removePlaylist_btn.Size = new System.Drawing.Size(22, 22);
             this.removePlaylist_btn.Text = "-";
             this.removePlaylist_btn.Click += new System.EventHandler(this.removePlaylist_btn_Click);
             this.removePlaylist_btn.MouseEnter += new System.EventHandler(this.mouseEnter);
             this.tab_move_left.BackgroundImage = global::DravoRia.Properties.Resources.bc_player_back;
-            this.tab_move_left.Location = new System.Drawing.Point(67, 2);
+            this.tab_move_left.BackgroundImageClick = global::DravoRia.Properties.Resources.bc_player_back_click;
+            this.tab_move_left.BackgroundImageHover = global::DravoRia.Properties.Resources.bc_player_back_hover;
+            this.tab_move_left.Location = new System.Drawing.Point(1, 54);
             this.tab_move_left.Name = "tab_move_left";
-            this.tab_move_left.Size = new System.Drawing.Size(28, 28);
+            this.tab_move_left.Size = new System.Drawing.Size(22, 22);
             this.tab_move_left.Text = "<";
             this.tab_move_left.Click += new System.EventHandler(this.tab_move_left_Click);
             this.tab_move_right.BackgroundImage = global::DravoRia.Properties.Resources.bc_player_next;
-            this.tab_move_right.Location = new System.Drawing.Point(99, 2);
+            this.tab_move_right.BackgroundImageClick = global::DravoRia.Properties.Resources.bc_player_next_click;
+            this.tab_move_right.BackgroundImageHover = global::DravoRia.Properties.Resources.bc_player_next_hover;
+            this.tab_move_right.Location = new System.Drawing.Point(1, 80);
             this.tab_move_right.Name = "tab_move_right";
-            this.tab_move_right.Size = new System.Drawing.Size(28, 28);
+            this.tab_move_right.Size = new System.Drawing.Size(22, 22);
             this.tab_move_right.Text = ">";
             this.tab_move_right.Click += new System.EventHandler(this.tab_move_right_Click);
             // 
@@ -632,7 +699,7 @@ namespace DravoRia
             this.dataGridViewTextBoxColumn4,
             this.dataGridViewTextBoxColumn5,
             this.progress});
-            this.file_transfer.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.file_transfer.Dock = System.Windows.Forms.DockStyle.Top;
             this.file_transfer.Height = 120;
             this.file_transfer.Name = "file_transfer";
             this.file_transfer.RowHeadersVisible = false;
@@ -690,6 +757,10 @@ namespace DravoRia
             this.bmPanel4.Dock = System.Windows.Forms.DockStyle.Right;
             this.bmPanel4.Name = "bmPanel4";
             this.bmPanel4.Width = 200;
+            this.abort_event.BackgroundImage = global::DravoRia.Properties.Resources.events_abort;
+            this.abort_event.BackgroundImageClick = global::DravoRia.Properties.Resources.events_abort_click;
+            this.abort_event.BackgroundImageHover = global::DravoRia.Properties.Resources.events_abort_hover;
+            this.abort_event.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.abort_event.Location = new System.Drawing.Point(6, 6);
             this.abort_event.Name = "abort_event";
             this.abort_event.Size = new System.Drawing.Size(90, 40);
@@ -773,6 +844,7 @@ namespace DravoRia
             this.Controls.Add(this.menuStrip1);
             this.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(182)))), ((int)(((byte)(115)))));
             this.KeyPreview = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form34";
             this.Text = "LED Board Control";
@@ -788,5 +860,7 @@ namespace DravoRia
         }
 
         #endregion
+
+        private System.Windows.Forms.Panel mainPanel;
     }
 }

@@ -2434,6 +2434,11 @@ namespace DravoRia
                     {
                         dgw.Rows[IndexFromMouseDown.RowIndex].Cells[IndexFromMouseDown.ColumnIndex].Selected = true;
                     }
+                    // Mono's grid never shows a column's menu, so a right click on a cell shows it here.
+                    if (e.Button == MouseButtons.Right && Type.GetType("Mono.Runtime") != null)
+                    {
+                        dgw.Columns[IndexFromMouseDown.ColumnIndex].ContextMenuStrip?.Show(dgw, e.Location);
+                    }
                     // Remember the point where the mouse down occurred.
                     // The DragSize indicates the size that the mouse can move
                     // before a drag event should be started.                

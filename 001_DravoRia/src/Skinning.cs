@@ -320,6 +320,15 @@ namespace DravoRia
             }
         }
         /// <summary>
+        /// A font of the skin's family. libgdiplus (Mono) can't measure a font made from a private
+        /// collection's family, so there the font is made from the family's name, which finds it
+        /// when it is installed and a like font when not.
+        /// </summary>
+        static Font skinFont(FontFamily family, float emSize, GraphicsUnit unit)
+        {
+            return Type.GetType("Mono.Runtime") == null ? new Font(family, emSize, unit) : new Font(family.Name, emSize, unit);
+        }
+        /// <summary>
         /// Player buttons only. No colours are applied here.
         /// </summary>
         internal static void playerSkin(Player player)
@@ -641,7 +650,7 @@ namespace DravoRia
                                 textbox.ForeColor = forecolor;
                                 // Fonts are replaced only when the collection holds at least one
                                 // family. The original size unit is kept so points stay points.
-                                if (font.Families.Length != 0) { textbox.Font = new Font(font.Families[0], textbox.Font.Size * fontScaleFactorTextbox, textbox.Font.Unit); }
+                                if (font.Families.Length != 0) { textbox.Font = skinFont(font.Families[0], textbox.Font.Size * fontScaleFactorTextbox, textbox.Font.Unit); }
                                 break;
 
                             case "DravoRia.Controls._00Generic.BMNumericUpDown":
@@ -678,7 +687,7 @@ namespace DravoRia
                             case "System.Windows.Forms.Label":
                                 Label label = (Label)item;
                                 label.ForeColor = forecolor;
-                                if (font.Families.Length != 0) { label.Font = new Font(font.Families[0], label.Font.Size * fontScaleFactorLabel, label.Font.Unit); }
+                                if (font.Families.Length != 0) { label.Font = skinFont(font.Families[0], label.Font.Size * fontScaleFactorLabel, label.Font.Unit); }
                                 break;
 
                             case "System.Windows.Forms.CheckBox":
@@ -690,7 +699,7 @@ namespace DravoRia
                                 // highlight.
                                 checkBox.FlatAppearance.MouseDownBackColor = forecolor;
                                 checkBox.FlatAppearance.MouseOverBackColor = forecolor;
-                                if (font.Families.Length != 0) { checkBox.Font = new Font(font.Families[0], checkBox.Font.Size * fontScaleFactorCheckbox, checkBox.Font.Unit); }
+                                if (font.Families.Length != 0) { checkBox.Font = skinFont(font.Families[0], checkBox.Font.Size * fontScaleFactorCheckbox, checkBox.Font.Unit); }
                                 if (checkBox.ContextMenuStrip != null)
                                 {
                                     checkBox.ContextMenuStrip.BackColor = backcolor;
@@ -705,7 +714,7 @@ namespace DravoRia
                             case "System.Windows.Forms.RadioButton":
                                 RadioButton radioButton = (RadioButton)item;
                                 radioButton.ForeColor = forecolor;
-                                if (font.Families.Length != 0) { radioButton.Font = new Font(font.Families[0], radioButton.Font.Size * fontScaleFactorRadioButton, radioButton.Font.Unit); }
+                                if (font.Families.Length != 0) { radioButton.Font = skinFont(font.Families[0], radioButton.Font.Size * fontScaleFactorRadioButton, radioButton.Font.Unit); }
                                 break;
 
                             case "DravoRia.Controls._00Generic.BMButton":
@@ -729,7 +738,7 @@ namespace DravoRia
                                     btn.BackColor = backcolor;
                                 }
                                 btn.FlatAppearance.BorderColor = bordercolor;
-                                if (font.Families.Length != 0) { btn.Font = new Font(font.Families[0], btn.Font.Size * fontScaleFactorButton, btn.Font.Unit); }
+                                if (font.Families.Length != 0) { btn.Font = skinFont(font.Families[0], btn.Font.Size * fontScaleFactorButton, btn.Font.Unit); }
                                 if (btn.ContextMenuStrip != null)
                                 {
                                     btn.ContextMenuStrip.BackColor = backcolor;
@@ -764,7 +773,7 @@ namespace DravoRia
                                 tabControl.ItemColor = forecolor;
                                 tabControl.BackgroundColor = backcolor;
                                 tabControl.ItemColorSelectedBackground = selectedColor;
-                                if (font.Families.Length != 0) { tabControl.Font = new Font(font.Families[0], tabControl.Font.Size * fontScaleFactorTab, tabControl.Font.Unit); }
+                                if (font.Families.Length != 0) { tabControl.Font = skinFont(font.Families[0], tabControl.Font.Size * fontScaleFactorTab, tabControl.Font.Unit); }
                                 // Each tab page is recoloured and then skinned recursively, so
                                 // controls on hidden pages are themed too.
                                 for (int x = 0; x < tabControl.TabPages.Count; x++)
@@ -794,7 +803,7 @@ namespace DravoRia
                                 }
 
                                 // The grid font uses the playlist factor, not a grid-specific one.
-                                if (font.Families.Length != 0) { dataGridView.Font = new Font(font.Families[0], dataGridView.Font.Size * fontScaleFactorPlaylist, dataGridView.Font.Unit); }
+                                if (font.Families.Length != 0) { dataGridView.Font = skinFont(font.Families[0], dataGridView.Font.Size * fontScaleFactorPlaylist, dataGridView.Font.Unit); }
                                 if (dataGridView.ContextMenuStrip != null)
                                 {
                                     dataGridView.ContextMenuStrip.BackColor = backcolor;
@@ -809,7 +818,7 @@ namespace DravoRia
                                 TreeView treeView = (TreeView)item;
                                 // The tree view only gets a new font and menu colours. Its own
                                 // background and text colours are unchanged.
-                                if (font.Families.Length != 0) { treeView.Font = new Font(font.Families[0], treeView.Font.Size * fontScaleFactorTreeview, treeView.Font.Unit); }
+                                if (font.Families.Length != 0) { treeView.Font = skinFont(font.Families[0], treeView.Font.Size * fontScaleFactorTreeview, treeView.Font.Unit); }
                                 if (treeView.ContextMenuStrip != null)
                                 {
                                     treeView.ContextMenuStrip.BackColor = backcolor;

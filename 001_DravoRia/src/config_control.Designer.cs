@@ -556,11 +556,15 @@ namespace DravoRia
             this.firstCloumn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.firstCloumn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.firstCloumn.Items.AddRange(new object[] {
-            "Nr.",
-            "#"});
+            "Nr - Time",
+            "Nr",
+            "Time",
+            "Nr - Duration",
+            "Nr - Time - Duration",
+            "Duration"});
             this.firstCloumn.Location = new System.Drawing.Point(200, 152);
             this.firstCloumn.Name = "firstCloumn";
-            this.firstCloumn.Size = new System.Drawing.Size(80, 21);
+            this.firstCloumn.Size = new System.Drawing.Size(125, 21);
             this.firstCloumn.TabIndex = 27;
             // 
             // label7

@@ -107,9 +107,9 @@ namespace DravoRia.Remoting
                 addressPartsLength = addressParts.Length;
 
                 MethodInfo methodInfo;
-                // The handler is looked up by object name; names with no matching function are
-                // ignored without logging.
-                RemotingFunctionsWrapper.functionExisit(objectName, out methodInfo);
+                // The handler is looked up by object name, the event kinds under the event
+                // function; names with no matching function are ignored without logging.
+                RemotingFunctionsWrapper.functionExisit(Utils.getRemotingType(objectName) == Utils.RemotingType.EVENT ? "event" : objectName, out methodInfo);
                 if (methodInfo == null) return;
                 // Each case checks that enough parts are present before indexing; extra parts
                 // beyond those used are ignored.
