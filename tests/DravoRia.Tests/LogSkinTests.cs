@@ -85,7 +85,8 @@ namespace DravoRia.Tests
             using (ZipFile zip = new ZipFile())
             {
                 zip.Password = password;
-                zip.AddEntry("skin.json", "{\"forecolor\": [250, 200, 10], \"backcolor\": [10, 20, 90], \"bordercolor\": [1, 2, 3], \"hovercolor\": [4, 5, 6]}");
+                zip.AddEntry("skin.json", "{\"forecolor\": [250, 200, 10], \"backcolor\": [10, 20, 90], \"bordercolor\": [1, 2, 3], \"hovercolor\": [4, 5, 6], \"font\": \"board.ttf\"}");
+                zip.AddEntry("board.ttf", File.ReadAllBytes("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf"));
                 zip.Save(file);
             }
             return file;
@@ -132,8 +133,10 @@ namespace DravoRia.Tests
                 Assert.Equal(Color.FromArgb(10, 20, 90), main.ui_(() => main.form.menuStrip1.BackColor));
                 Assert.Equal(Color.FromArgb(250, 200, 10), main.ui_(() => main.form.menuStrip1.Items[0].ForeColor));
 
-                // A control made from now on takes the skin too.
+                // A control made from now on takes the skin too, with the skin's font as the
+                // constructor loads it.
                 main.newShow();
+                main.form.privateFonts.AddFontFile(Path.Combine((string)skinning("getAppFolder"), "board.ttf"));
                 ClientsControl client = main.ui_(() =>
                 {
                     main.form.config_Control.addClient(new JObject { { "nameClient", "Client 1" } });
@@ -141,6 +144,8 @@ namespace DravoRia.Tests
                 });
                 Assert.Equal(Color.FromArgb(10, 20, 90), main.ui_(() => client.BackColor));
                 Assert.Equal(Color.FromArgb(250, 200, 10), main.ui_(() => client.stateLb.ForeColor));
+                Assert.Equal("DejaVu Sans", main.ui_(() => client.stateLb.Font.Name));
+                Assert.True(main.ui_(() => client.stateLb.Font.Height) > 0);
                 main.newShow();
             });
         }

@@ -81,20 +81,20 @@ namespace DravoRia.Tests
 
             addMedia("still.png", "clip.mp4");
             string[] media = rows;
-            Assert.Equal(new[] { "1/", "2/" }, media.Select(r => r.Substring(0, 2)));
+            Assert.Equal(new[] { "1-00:00:00/", "2-00:00:10/" }, media.Select(r => r.Substring(0, 11)));
             gui.pressCell(grid, 0, 1);
             click(() => playlist.btn_insert);
             click(() => playlist.btn_add);
-            Assert.Equal(new[] { media[0], "2/|/|10/", "3" + media[1].Substring(1), "4/|/|10/" }, rows);
+            Assert.Equal(new[] { media[0], "2-00:00:10/|/|10/", "3-00:00:20" + media[1].Substring(10), "4-00:00:22/|/|10/" }, rows);
             gui.pressCell(grid, 1, 1);
             click(() => playlist.btn_remove);
-            Assert.Equal(new[] { media[0], "2" + media[1].Substring(1), "3/|/|10/" }, rows);
+            Assert.Equal(new[] { media[0], media[1], "3-00:00:12/|/|10/" }, rows);
 
             gui.pressCell(grid, 0, 0);
             gui.menu(playlist, "copyToolStripMenuItem");
             gui.pressCell(grid, 1, 0);
             gui.menu(playlist, "pasteToolStripMenuItem");
-            Assert.Equal(new[] { media[0], "2" + media[1].Substring(1), "3" + media[0].Substring(1), "4/|/|10/" }, rows);
+            Assert.Equal(new[] { media[0], media[1], "3-00:00:12" + media[0].Substring(10), "4-00:00:22/|/|10/" }, rows);
 
             main.click(() => form.removePlaylist_btn);
             Assert.Equal("Are you Shure you want to remove Playlist \r\nFinale?", main.answer("OK"));
@@ -116,7 +116,7 @@ namespace DravoRia.Tests
             gotoPlaylist("new playlist(1)");
             gui.pressCell(grid, 1, 1);
             gotoPlaylist("new playlist(2)");
-            Assert.Equal(new[] { "1/|new playlist(1)/Playlist|new playlist(1)|10/", "2/|new playlist(2)/Playlist|new playlist(2)|10/" }, rows);
+            Assert.Equal(new[] { "1-00:00:00/|new playlist(1)/Playlist|new playlist(1)|10/", "2-00:00:10/|new playlist(2)/Playlist|new playlist(2)|10/" }, rows);
 
             rename("Opening");
             select(2);
@@ -125,7 +125,7 @@ namespace DravoRia.Tests
             rename("Intro");
             Assert.Equal(new[] { "Opening", "Intro(1)", "Intro" }, names);
             select(0);
-            Assert.Equal(new[] { "1/|Intro(1)/Playlist|Intro(1)|10/", "2/|Intro/Playlist|Intro|10/" }, rows);
+            Assert.Equal(new[] { "1-00:00:00/|Intro(1)/Playlist|Intro(1)|10/", "2-00:00:10/|Intro/Playlist|Intro|10/" }, rows);
 
             // Removing "Intro" unlinks its rows only, not those of "Intro(1)".
             select(2);
@@ -133,7 +133,7 @@ namespace DravoRia.Tests
             main.answer("OK");
             Assert.True(main.waitFor(() => tabs.TabCount == 2));
             select(0);
-            Assert.Equal(new[] { "1/|Intro(1)/Playlist|Intro(1)|10/", "2/|/|10/" }, rows);
+            Assert.Equal(new[] { "1-00:00:00/|Intro(1)/Playlist|Intro(1)|10/", "2-00:00:10/|/|10/" }, rows);
         }
 
         [Fact]
@@ -175,14 +175,14 @@ namespace DravoRia.Tests
                 grid.Rows[2].Cells[2].Selected = true;
             });
             gui.menu(playlist, "pasteToolStripMenuItem");
-            Assert.Equal(new[] { still, "2" + still.Substring(1), "3" + still.Substring(1) }, rows);
+            Assert.Equal(new[] { still, "2-00:00:10" + still.Substring(10), "3-00:00:20" + still.Substring(10) }, rows);
 
             // A copied duration never lands in a slot.
             gui.pressCell(grid, 0, 2);
             gui.menu(playlist, "copyToolStripMenuItem");
             gui.pressCell(grid, 1, 1);
             gui.menu(playlist, "pasteToolStripMenuItem");
-            Assert.StartsWith("2/|still.png/", rows[1]);
+            Assert.StartsWith("2-00:00:10/|still.png/", rows[1]);
 
             // Remove and Delete clear slot cells only.
             main.ui_(() =>
@@ -191,15 +191,17 @@ namespace DravoRia.Tests
                 foreach (DataGridViewCell cell in grid.Rows[1].Cells) cell.Selected = true;
             });
             gui.menu(playlist, "removeToolStripMenuItem1");
-            Assert.Equal("2/|/|10/", rows[1]);
+            Assert.Equal("2-00:00:10/|/|10/", rows[1]);
             main.ui_(() =>
             {
                 grid.ClearSelection();
                 foreach (DataGridViewCell cell in grid.Rows[2].Cells) cell.Selected = true;
             });
             gui.key(grid, Keys.Delete);
-            Assert.Equal("3/|/|10/", rows[2]);
+            Assert.Equal("3-00:00:20/|/|10/", rows[2]);
             Assert.Equal(3, rows.Length);
+            // The first column starts as Nr - Time, whose running time gives the playlist's total.
+            Assert.Equal("00:00:30", main.ui_(() => gui.field<Label>(playlist, "playlist_duration").Text));
         }
     }
 }

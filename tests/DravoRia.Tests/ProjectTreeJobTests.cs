@@ -67,22 +67,22 @@ namespace DravoRia.Tests
             gui.menu(treeControl, "addInPlaylistToolStripMenuItem");
             gui.press(node(c));
             gui.menu(treeControl, "addInPlaylistToolStripMenuItem");
-            Assert.Equal("1/|still.png/" + s + "|/|10/", row(0));
-            Assert.Equal("2/|clip.mp4/" + c + "|/|2/", row(1));
+            Assert.Equal("1-00:00:00/|still.png/" + s + "|/|10/", row(0));
+            Assert.Equal("2-00:00:10/|clip.mp4/" + c + "|/|2/", row(1));
 
             gui.press(node(c));
             gui.menu(treeControl, "renameContent");
             gui.typeLabel("opener");
             Assert.Equal("opener", (string)file(c)["name"]);
             Assert.Equal("opener", main.ui_(() => node(c).Text));
-            Assert.Equal("2/|opener/" + c + "|/|2/", row(1));
+            Assert.Equal("2-00:00:10/|opener/" + c + "|/|2/", row(1));
 
             gui.press(node(s));
             gui.menu(treeControl, "removeToolStripMenuItem", true);
             Assert.Equal("Shure", main.answer("OK"));
             Assert.True(main.waitFor(() => !form.json_filenames.ContainsKey(s)));
             Assert.Empty(main.ui_(() => tree.Nodes.Find(s, true)));
-            Assert.Equal("1/|/|/|10/", row(0));
+            Assert.Equal("1-00:00:00/|/|/|10/", row(0));
         }
 
         [Fact]
@@ -216,7 +216,15 @@ namespace DravoRia.Tests
             Assert.Equal(new[] { c }, form.json_subCompositions[sub]["files"].Select(f => (string)f));
             Assert.False((bool)form.json_subCompositions[sub]["canPaused"]);
 
-            // A multirotation takes pictures only, side by side in one bitmap.
+            // A multirotation takes pictures only, side by side in one bitmap, which it keeps in the
+            // folder of its show: here one saved and loaded again.
+            string show = Path.Combine(gui.folder, "show.json");
+            main.ui_(() =>
+            {
+                form.save_project = show;
+                main.get<ToolStripMenuItem>("saveToolStripMenuItem").PerformClick();
+            });
+            main.call("loadFile", show);
             string multi = gui.create("Multirotation", "toolStripMenuItem1");
             gui.show(multi);
             grid = gui.editorGrid(treeControl.rotationcomp);
@@ -231,7 +239,8 @@ namespace DravoRia.Tests
             Assert.Equal(new[] { s, s }, m["files"].Select(f => (string)f));
             Assert.Equal(new[] { 2, 128, 48, 5 }, new[] { (int)m["count"], (int)m["width"], (int)m["height"], (int)m["speed"] });
             string bitmap = (string)m["fullname"];
-            using (Bitmap image = new Bitmap(bitmap))
+            using (Stream file = File.OpenRead(bitmap))
+            using (Bitmap image = new Bitmap(file))
             {
                 Assert.Equal(new Size(128, 48), image.Size);
             }
@@ -296,7 +305,7 @@ namespace DravoRia.Tests
             string unopened = gui.create("Composition", "addComposition");
             gui.press(node(unopened));
             gui.key(tree, Keys.Control | Keys.Return);
-            Assert.Equal("1/|/|/|10/", row(0));
+            Assert.Equal("1-00:00:00/|/|/|10/", row(0));
 
             gui.show(comp);
             gui.press(node(c));
@@ -304,14 +313,14 @@ namespace DravoRia.Tests
             main.ui_(() => treeControl.composition.close_btn.PerformClick());
             gui.press(node(comp));
             gui.key(tree, Keys.Control | Keys.Return);
-            Assert.Equal("2/|New Composition/" + c + "|New Composition/|10/", row(1));
+            Assert.Equal("2-00:00:10/|New Composition/" + c + "|New Composition/|10/", row(1));
 
             gui.menu(treeControl, "renameComposition");
             gui.typeLabel("Intro");
             Assert.Equal("Intro", (string)form.json_compositions[comp]["name"]);
             Assert.Equal("Intro", main.ui_(() => node(comp).Text));
-            Assert.Equal("2/|Intro/" + c + "|Intro/|10/", row(1));
-            Assert.Equal("1/|/|/|10/", row(0));
+            Assert.Equal("2-00:00:10/|Intro/" + c + "|Intro/|10/", row(1));
+            Assert.Equal("1-00:00:00/|/|/|10/", row(0));
         }
 
         [Fact]

@@ -242,6 +242,9 @@ namespace DravoRia.Tests
                 Assert.Equal(fade, main.ui_(() => form.getPlaylistControl("new playlist").fadeTime.Value));
                 oscRemoting("/osc/event/new playlist");
                 Assert.True(main.waitFor(() => form.playlistEventName == "new playlist"));
+                // The other kinds of event go to the event function too: a shortcut takes its playlist.
+                oscRemoting("/osc/eventShortcut/new playlist");
+                Assert.True(main.waitFor(() => form.player1.playlist_cb.Text == "new playlist"));
                 oscRemoting("/osc/customtimer/2/set/00:10:00");
                 Assert.Equal("00:10:00", form.config_Control.customTimer[2].ToString());
             }

@@ -1,6 +1,8 @@
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DravoRia.Controls.Config.Matrix;
 using DravoRia.Controls.ProjectTreeview;
@@ -70,14 +72,21 @@ namespace DravoRia.Tests
             return client;
         }
 
-        /// <summary>A picture made for the test, in the project tree.</summary>
-        string importPicture()
+        /// <summary>
+        /// A picture made for the test, in the project tree; zeros after its end make the file as
+        /// long as asked.
+        /// </summary>
+        string importPicture(string name = "board.png", long length = 0)
         {
-            string media = Path.Combine(main.temp, "upload", "board.png");
+            string media = Path.Combine(main.temp, "upload", name);
             Directory.CreateDirectory(Path.GetDirectoryName(media));
             using (Bitmap bitmap = new Bitmap(64, 32))
             {
                 bitmap.Save(media);
+            }
+            if (length > 0)
+            {
+                using (FileStream file = File.OpenWrite(media)) file.SetLength(length);
             }
             main.ui_(() => main.form.import_file(media, (TreeElement)main.form.treeControl.treeView1.Nodes["Project"], false));
             return media;
@@ -116,11 +125,24 @@ namespace DravoRia.Tests
                 try
                 {
                     connect("127.0.0.2");
+                    string large = importPicture("large.png", 200 << 20);
                     string media = importPicture();
+                    main.ui_(() => main.form.upload_btn.PerformClick());
+
+                    // Abort Upload stops the file under way; it and the next stay queued until
+                    // Upload is pressed again.
+                    DataGridView queue = main.get<DataGridView>("file_transfer");
+                    Assert.True(main.waitFor(() => main.ui_(() => queue.Rows[0].Cells["progress"].Value) != null));
+                    main.ui_(() => main.form.abortUpload.PerformClick());
+                    Assert.True(main.waitFor(() => !main.get<BackgroundWorker>("worker").IsBusy));
+                    Thread.Sleep(1500);
+                    Assert.Equal(2, main.ui_(() => queue.RowCount));
+                    Assert.False(File.Exists(Path.Combine(root, media.TrimStart('/'))));
                     main.ui_(() => main.form.upload_btn.PerformClick());
 
                     // Below the FTP root the file keeps its path without the drive.
                     uploaded(media, Path.Combine(root, media.TrimStart('/')), ftp);
+                    Assert.Equal(200 << 20, new FileInfo(Path.Combine(root, large.TrimStart('/'))).Length);
                 }
                 finally
                 {
