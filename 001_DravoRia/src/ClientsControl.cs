@@ -1170,18 +1170,23 @@ namespace DravoRia
 
         /// <summary>
         /// Same teardown as disconnectConnection, but it also logs the disconnect and clears the
-        /// flags. It sets stateLb directly, so it must run on the UI thread.
+        /// flags. It sets stateLb directly, so it must run on the UI thread. The field is cleared
+        /// before the stream closes, so the reader, failing at once, leaves the teardown to this.
         /// </summary>
         public void cutConnection()
         {
-            if (client != null)
+            TcpClient closing = client;
+            client = null;
+            connected = false;
+            isInit = false;
+            if (closing != null)
             {
                 try
                 {
                     //set the networkstream for the client
-                    if (client.GetStream() != null)
+                    if (closing.GetStream() != null)
                     {
-                        client.GetStream().Close();
+                        closing.GetStream().Close();
                     }
                 }
                 catch
@@ -1189,8 +1194,8 @@ namespace DravoRia
 
                 }
 
-                client.Close();
-                client.Dispose();
+                closing.Close();
+                closing.Dispose();
 
                 mainForm.write_gui_info("Disconnect Client: " + ipAdress.Text + " - " + DateTime.Now);
                 if (mainForm.config_Control.logActive)

@@ -318,6 +318,7 @@ namespace DravoRia
             TabPage pgTmp = prepareTabPage();
             tabControl1.TabPages.Add(pgTmp);
             tabControl1.SelectedTab = pgTmp;
+            refreshPlaylistCBEntrys();
 
             connect_sender();
 

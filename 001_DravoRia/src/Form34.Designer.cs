@@ -827,10 +827,12 @@ namespace DravoRia
             this.thumb_pic.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.thumb_pic.Width = 160;
             // 
-            // masterSlotsControl1, correctionControl1
+            // masterSlotsControl1, correctionControl1 (designed 400x765; scrolls when the window
+            // is lower)
             // 
             this.masterSlotsControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.masterSlotsControl1.Name = "masterSlotsControl1";
+            this.correctionControl1.AutoScroll = true;
             this.correctionControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.correctionControl1.Name = "correctionControl1";
             // 
