@@ -42,7 +42,11 @@ namespace DravoRia.Tests
             ui = new Thread(() =>
             {
                 form = new Form34();
-                form.Shown += (s, e) => shown.Set();
+                form.Shown += (s, e) =>
+                {
+                    startPlaylist = form.player1.playlist_cb.Items.Cast<object>().FirstOrDefault() as string;
+                    shown.Set();
+                };
                 Application.Run(form);
             });
             ui.SetApartmentState(ApartmentState.STA);
@@ -50,6 +54,9 @@ namespace DravoRia.Tests
             ui.Start();
             Assert.True(shown.Wait(60000), "the main form did not open");
         }
+
+        /// <summary>The first playlist the player's box lists when the program has started.</summary>
+        public string startPlaylist;
 
         public const int FtpPort = 2121;
 

@@ -67,8 +67,14 @@ namespace DravoRia.Tests
             {
                 PlaylistControl playlist = rows((show.picture("a.png", Color.Red), 1), (show.picture("b.png", Color.Green), 30), (show.picture("c.png", Color.Blue), 30));
 
-                // The row goes on the slot's idle layer (1 of 0 and 1) and fades in.
-                take(playlist);
+                // The row goes on the slot's idle layer (1 of 0 and 1) and fades in. The playlist is
+                // chosen in the player's box as it listed the program's first playlist at the start.
+                Assert.Equal(playlist.getName(), main.startPlaylist);
+                main.ui_(() =>
+                {
+                    player.playlist_cb.SelectedItem = main.startPlaylist;
+                    player.take_button.PerformClick();
+                });
                 show.waitFor("setPath", path(1, "a.png"));
                 show.waitFor("setPlayback", p => (int)p["id"] == 1 && (string)p["mode"] == "loop");
                 show.waitFor("fadeOpacity", p => (int)p["id"] == 1 && (string)p["opacity"] == "infade");
