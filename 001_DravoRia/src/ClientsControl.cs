@@ -1204,12 +1204,8 @@ namespace DravoRia
                 }
             }
 
-            client = null;
-
             stateLb.ForeColor = System.Drawing.Color.Red;
             stateLb.Text = "Offline";
-            connected = false;
-            isInit = false;
         }
 
         /// <summary>
