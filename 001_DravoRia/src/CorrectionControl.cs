@@ -97,7 +97,7 @@ namespace DravoRia
             // "2.55". The key is the fader name without "fader_", which must match the column
             // names without "col_" that setColorValue sends.
             if (faderCheck && mainForm.pb_device.Count > 0)
-                mainForm.client_send((int)mainForm.pb_device[index * 4 + 1], b.Name.Replace("fader_", ""), (Convert.ToDouble(b.Value) / 100d).ToString(), LayerClass.Layer);
+                mainForm.client_send(mainForm.getPlayer().layerOnAir(index), b.Name.Replace("fader_", ""), (Convert.ToDouble(b.Value) / 100d).ToString(), LayerClass.Layer);
 
             if (autoStore.Checked)
             {

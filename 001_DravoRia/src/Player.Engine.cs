@@ -34,6 +34,16 @@ namespace DravoRia
             return (int)mainForm.pb_device[slot * 4 + index];
         }
 
+        /// <summary>
+        /// The layer (0 or 1 of the slot) that shows the slot's row on air; with nothing on air,
+        /// the one the next Take fills (layer 1 before the first Take).
+        /// </summary>
+        public int layerOnAir(int slot)
+        {
+            int ab = slot < m_ab.Length ? m_ab[slot] : 0;
+            return layer(slot, slot < m_onAir.Length && m_onAir[slot] != "" ? ab : 1 - ab);
+        }
+
         private static string handle(JArray handles, int slot)
         {
             return slot < handles.Count ? handles[slot].ToString() : "";

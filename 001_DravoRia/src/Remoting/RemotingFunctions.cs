@@ -1090,7 +1090,7 @@ namespace DravoRia.Remoting
 
             int loadIdx = (idx * 4) - 4;
 
-            form.sendToClient(null, (int)form.pb_device[loadIdx + 1], "processMessage", call, LayerClass.Layer);
+            form.sendToClient(null, form.getPlayer().layerOnAir(loadIdx / 4), "processMessage", call, LayerClass.Layer);
         }
 
     }
