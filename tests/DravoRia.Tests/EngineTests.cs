@@ -339,7 +339,17 @@ namespace DravoRia.Tests
                 show.waitFor("setOpacity", p => (int)p["id"] == 8 && (double)p["opacity"] == 0.3);
                 Assert.Equal(30, main.ui_(() => overlay.bmFader1.Value));
 
-                // Colour correction acts on the second layer of the chosen slot.
+                // Colour correction acts on the chosen slot's layer on air, 0 after Take and Next.
+                string row = show.picture("row.png", Color.Red);
+                main.ui_(() =>
+                {
+                    main.form.add_file_to_playlist(row);
+                    main.form.add_file_to_playlist(row);
+                    main.form.player1.playlist_cb.Text = ((PlaylistControl)main.form.tabControl1.SelectedTab.Controls["playlistControl"]).getName();
+                    main.form.player1.take_button.PerformClick();
+                    main.form.player1.next_button.PerformClick();
+                });
+                show.waitFor("fadeOpacity", p => (int)p["id"] == 0 && (string)p["opacity"] == "infade");
                 main.ui_(() =>
                 {
                     main.form.switch_function.PerformClick();
@@ -347,7 +357,7 @@ namespace DravoRia.Tests
                     ((BMFader)Show.field(main.form.colorCorrection, "fader_bright")).Value = 200;
                     main.form.switch_function.PerformClick();
                 });
-                show.waitFor("setFX", p => (int)p["id"] == 1 && (string)p["fx"] == "bright" && (double)p["value"] == 2);
+                show.waitFor("setFX", p => (int)p["id"] == 0 && (string)p["fx"] == "bright" && (double)p["value"] == 2);
             }
         }
 
