@@ -53,16 +53,9 @@ namespace DravoRia
             bmTabControl1.SelectedTab = remoting;
         }
 
-        /// <summary>
-        /// Opens the config panel at its clients page, as About does at its page.
-        /// </summary>
         private void gotoClients_Click(object sender, EventArgs e)
         {
-            if (!config_button.state)
-            {
-                config_button.PerformClick();
-            }
-            config_Control.tabControl1.SelectedTab = config_Control.getTabControlPage("clients");
+            showConfigPage("clients");
         }
 
         /// <summary>

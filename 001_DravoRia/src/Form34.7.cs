@@ -122,10 +122,17 @@ namespace DravoRia {
 		}
 
 		private void helpToolStripMenuItem_Click(object sender, EventArgs e) {
+			showConfigPage("about");
+		}
+
+		/// <summary>
+		/// Opens the config panel at the named page (About, the clients button).
+		/// </summary>
+		private void showConfigPage(string name) {
 			if (config_Control == null) {
 				return;
 			}
-			var p = config_Control.getTabControlPage("about");
+			var p = config_Control.getTabControlPage(name);
 			if (p == null) {
 				return;
 			}
