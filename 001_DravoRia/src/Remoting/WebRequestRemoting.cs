@@ -87,7 +87,7 @@ namespace DravoRia.Remoting
                 case JTokenType.Object:
                     return token;
                 case JTokenType.Array:
-                    break;
+                    return (JArray)token;
                 default:
                     return token.ToString();
             }
