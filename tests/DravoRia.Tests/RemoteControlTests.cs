@@ -192,6 +192,23 @@ namespace DravoRia.Tests
             }
         }
 
+        // Web.processMessage, the one function that takes an array, on a slot of its own.
+        [Fact]
+        public void AnHttpRequestHandsAnArrayParameterOn()
+        {
+            main.inConfig("slots", config => ((Button)Show.field(config.slotsCont, "Add")).PerformClick());
+            remoting(true);
+            try
+            {
+                string reply = http("{\"jsonrpc\":\"2.0\", \"id\":4, \"method\":\"Web.processMessage\", \"params\":[1,\"hello\",[\"x\",2]]}");
+                Assert.Equal("0", (string)JObject.Parse(reply.Substring(reply.IndexOf("\r\n\r\n")))["result"]);
+            }
+            finally
+            {
+                remoting(false);
+            }
+        }
+
         // OSCRemoting: /osc/<function>/<parts>, the message's arguments after the parts, the
         // show's variables in place of their names; MIDI, the scheduler and the custom panel hand
         // their addresses to it too.
