@@ -91,7 +91,6 @@ namespace DravoRia.Remoting
                 default:
                     return token.ToString();
             }
-            return token.ToString();
         }
 
         private struct requstState
