@@ -1088,9 +1088,7 @@ namespace DravoRia.Remoting
             call += ");";
 
 
-            int loadIdx = (idx * 4) - 4;
-
-            form.sendToClient(null, form.getPlayer().layerOnAir(loadIdx / 4), "processMessage", call, LayerClass.Layer);
+            form.sendToClient(null, form.getPlayer().layerOnAir(idx - 1), "processMessage", call, LayerClass.Layer);
         }
 
     }
