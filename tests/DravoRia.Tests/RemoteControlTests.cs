@@ -196,7 +196,7 @@ namespace DravoRia.Tests
         [Fact]
         public void AnHttpRequestHandsAnArrayParameterOn()
         {
-            main.inConfig("slots", config => ((Button)Show.field(config.slotsCont, "Add")).PerformClick());
+            new Gui(main).addSlot();
             remoting(true);
             try
             {
