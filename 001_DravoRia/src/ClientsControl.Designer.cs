@@ -349,7 +349,7 @@ namespace DravoRia
             this.renderGroup.BorderColor = System.Drawing.Color.FromArgb(43, 182, 115);
             this.renderGroup.BorderWidth = 2F;
             this.renderGroup.ForeColor = System.Drawing.Color.FromArgb(43, 182, 115);
-            this.renderGroup.Increment = new decimal(new int[] { 1, 0, 0, 131072 });
+            this.renderGroup.Increment = new decimal(new int[] { 1, 0, 0, 0 });
             this.renderGroup.Location = new System.Drawing.Point(950, 63);
             this.renderGroup.Maximum = new decimal(new int[] { 16, 0, 0, 0 });
             this.renderGroup.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
@@ -469,7 +469,7 @@ namespace DravoRia
             this.outputsCount.BorderColor = System.Drawing.Color.FromArgb(43, 182, 115);
             this.outputsCount.BorderWidth = 2F;
             this.outputsCount.ForeColor = System.Drawing.Color.FromArgb(43, 182, 115);
-            this.outputsCount.Increment = new decimal(new int[] { 1, 0, 0, 131072 });
+            this.outputsCount.Increment = new decimal(new int[] { 1, 0, 0, 0 });
             this.outputsCount.Location = new System.Drawing.Point(950, 35);
             this.outputsCount.Maximum = new decimal(new int[] { 4, 0, 0, 0 });
             this.outputsCount.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
