@@ -587,10 +587,16 @@ namespace DravoRia
                 byte[] buff = new byte[3]; // data length
                 try
                 {
-                    if (await networkStream.ReadAsync(buff, 0, buff.Length) <= 0)
+                    int lenRead = 0;
+                    while (lenRead < buff.Length)
                     {
-                        // socket was closed?
-                        break;
+                        int n = await networkStream.ReadAsync(buff, lenRead, buff.Length - lenRead);
+                        if (n <= 0)
+                        {
+                            // socket was closed?
+                            return;
+                        }
+                        lenRead += n;
                     }
                 }
                 catch (Exception x)
