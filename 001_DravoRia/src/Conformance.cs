@@ -226,7 +226,14 @@ namespace DravoRia
             ConfigureHWDecoder(out HWtype);
 
             VideoStreamDecoder v_decoder = new VideoStreamDecoder(media, HWtype);
-            v_decoder.thumbnail(thumbnail_path);
+            try
+            {
+                v_decoder.thumbnail(thumbnail_path);
+            }
+            finally
+            {
+                v_decoder.Dispose();
+            }
 
 
         }
