@@ -118,11 +118,12 @@ namespace DravoRia.Controls.Composition
                     }
                 }
                 m_json["files"] = files;
-                // Reads duration back in the format init displayed it; e.g. "00:01:30" becomes 90
-                // seconds.
-                if (mainForm.config_Control.durationShow.Checked)
+                // Reads duration back in the format the cell holds; e.g. "00:01:30" becomes 90
+                // seconds, while a plain number is taken as seconds.
+                object durationValue = this.dgw.Rows[0].Cells[this.dgw.Columns.Count - 1].Value;
+                if (durationValue is TimeSpan || durationValue.ToString().Contains(":"))
                 {
-                    m_json["duration"] = TimeSpan.Parse(this.dgw.Rows[0].Cells[this.dgw.Columns.Count - 1].Value.ToString()).TotalSeconds;
+                    m_json["duration"] = TimeSpan.Parse(durationValue.ToString()).TotalSeconds;
                 }
                 else
                 {
