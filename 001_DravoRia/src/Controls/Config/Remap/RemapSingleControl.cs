@@ -104,6 +104,7 @@ namespace DravoRia.Controls.Config.Remap
 			this.dH.Enabled = false;
 			this.dW.Value = this.sW.Value;
 			this.dH.Value = this.sH.Value;
+			this.sendValues();
 		}
 
 		private void sW_ValueChanged(object sender, EventArgs e)
