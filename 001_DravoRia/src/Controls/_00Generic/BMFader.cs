@@ -201,7 +201,7 @@ namespace DravoRia.Controls._00Generic
                 {
                     // Draws straight to a new Graphics for immediate feedback, before Value's
                     // Invalidate repaints the whole control.
-                    drawElement(this.CreateGraphics(), e.Location.Y);
+                    using (Graphics g = this.CreateGraphics()) drawElement(g, e.Location.Y);
                     // This is the inverse of the mapping in OnPaintBackground: Y 0 gives Maximum
                     // and Y Height - FaderHeight + 1 gives Minimum.
                     mValue = (int)Range(Height - FaderHeight + 1, 0, Minimum, Maximum, e.Location.Y);
@@ -211,7 +211,7 @@ namespace DravoRia.Controls._00Generic
                 }
                 else if (e.Location.Y < 0 && moveSlider)
                 {
-                    drawElement(this.CreateGraphics(), 0);
+                    using (Graphics g = this.CreateGraphics()) drawElement(g, 0);
                     mValue = Maximum;
                     Value = mValue;
                     if (Scroll != null)
