@@ -266,7 +266,7 @@ namespace DravoRia.Controls._00Generic
             m_lastNode = e.Node;
 
             // unfreeze first node
-            if (!isShift)
+            if (!isShift || m_firstNode == null)
                 m_firstNode = e.Node;
         }
 
