@@ -174,6 +174,12 @@ namespace DravoRia
         {
             try
             {
+                if (dgw.InvokeRequired)
+                {
+                    dgw.BeginInvoke(new Action(() => remoteAdd(obj)));
+                    return;
+                }
+
                 if (mainForm.json_filenames == null)
                     return;
 
@@ -309,7 +315,10 @@ namespace DravoRia
 
             lock (mainForm.json_filenames)
             {
-                string handle = "";
+                PlaylistControl ctrl = mainForm.getPlaylistControl();
+                if (ctrl == null) return;
+
+                string handle = (string)ctrl.getRowHandles(-100, false)[slots.SelectedIndex];
 
                 if (handle == "" || handle == null || mainForm.json_filenames[handle] == null)
                     return;
