@@ -104,9 +104,8 @@ namespace DravoRia
                     if (bmfader.Tag == null) continue;
                     if (bmfader.Tag.ToString() == "") continue;
                     if (!bmfader.changeAllowed) continue;
-                    // Index 3 is read before the length check below, so a tag with fewer than four
-                    // segments throws here and ends the tick through the catch.
-                    if (bmfader.Tag.ToString().Split('/')[3] == null || bmfader.Tag.ToString().Split('/')[3] == "") continue;
+                    // A tag with fewer than four segments, or an empty fourth one, is skipped.
+                    if (bmfader.Tag.ToString().Split('/').Length <= 3 || bmfader.Tag.ToString().Split('/')[3] == null || bmfader.Tag.ToString().Split('/')[3] == "") continue;
 
                     if (bmfader.Tag.ToString().Split('/').Length < 3 || this.Controls.Find(bmfader.Tag.ToString().Split('/')[3], true).Length == 0) continue;
 
@@ -148,7 +147,7 @@ namespace DravoRia
                     if (bmfader.Tag == null) continue;
                     if (bmfader.Tag.ToString() == "") continue;
                     if (!bmfader.changeAllowed) continue;
-                    if (bmfader.Tag.ToString().Split('/')[3] == null || bmfader.Tag.ToString().Split('/')[3] == "") continue;
+                    if (bmfader.Tag.ToString().Split('/').Length <= 3 || bmfader.Tag.ToString().Split('/')[3] == null || bmfader.Tag.ToString().Split('/')[3] == "") continue;
 
                     if (bmfader.Tag.ToString().Split('/').Length < 3 || this.Controls.Find(bmfader.Tag.ToString().Split('/')[3], true).Length == 0) continue;
 
