@@ -634,10 +634,10 @@ namespace DravoRia
                             {
                                 if(doAbsolute) //If Absolute Path
                                 {
-                                    // The path is read back from the json on each pass. A drive
-                                    // rewrite for one client is therefore what the next client
-                                    // starts from.
-                                    string pathAbs = json["params"]["path"].ToString();
+                                    // The path is taken from the original token on each pass, so
+                                    // every client starts from the unmodified path.
+                                    string pathAbs = token.ToString();
+                                    json["params"]["path"] = pathAbs;
 
                                     // Drive index 0 means no drive override, so the path is sent
                                     // unchanged.
