@@ -41,7 +41,7 @@ namespace DravoRia
             // Replace removes every occurrence of the extension text, not only the trailing one.
             // For "show.json.json" the title becomes "show", and a name like "a.jsonb.json" loses
             // the inner ".json" too.
-            tree_view.Nodes["Project"].Text = info.Name.Replace(info.Extension, "");
+            tree_view.Nodes["Project"].Text = info.Extension.Length > 0 ? info.Name.Replace(info.Extension, "") : info.Name;
 
             JObject o = new JObject();
             // The window title is stored as "version", so it is read before the title is rewritten
