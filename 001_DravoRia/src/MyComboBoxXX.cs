@@ -16,7 +16,7 @@ namespace DravoRia
 
         public MyComboBoxXX() : base()
         {
-            DrawMode = DrawMode.OwnerDrawFixed;
+            DrawMode = DrawMode.OwnerDrawVariable;
             DropDownStyle = ComboBoxStyle.DropDownList;
             // IntegralHeight off lets the fixed DropDownHeight set during measuring take effect
             // instead of snapping to whole rows.
@@ -39,7 +39,7 @@ namespace DravoRia
             {
                 // Centres the text vertically when the drawn bounds differ from ItemHeight.
                 Rectangle bounds = new Rectangle(e.Bounds.Left, e.Bounds.Top + (e.Bounds.Height - ItemHeight) / 2, e.Bounds.Width, ItemHeight);
-                e.Graphics.DrawString(Items[e.Index].ToString(), e.Font, new SolidBrush(ForeColor), bounds);
+                e.Graphics.DrawString(Items[e.Index].ToString(), e.Font, br, bounds);
             }
             e.DrawFocusRectangle();
         }
