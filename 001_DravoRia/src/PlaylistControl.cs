@@ -1628,7 +1628,14 @@ namespace DravoRia
                                         dgw.Rows[hittest.RowIndex].Cells[i + 1].Tag = jarr[i];
                                     }
                                 }
-                                dgw.Rows[hittest.RowIndex].Cells[dgw.Columns.Count - 1].Value = (int)json.json["duration"];
+                                if (mainForm.config_Control.durationShow.Checked)
+                                {
+                                    dgw.Rows[hittest.RowIndex].Cells[dgw.Columns.Count - 1].Value = TimeSpan.FromSeconds(Convert.ToInt32(json.json["duration"]));
+                                }
+                                else
+                                {
+                                    dgw.Rows[hittest.RowIndex].Cells[dgw.Columns.Count - 1].Value = (int)json.json["duration"];
+                                }
                                 mainForm.dragTreeNode = null;
                             }
                             else
@@ -1814,6 +1821,10 @@ namespace DravoRia
                                     {
                                         mainForm.player1.jumb_cb.Items.Add(dgw.Rows[y].Cells[0].Value.ToString() + ".-" + dgw.Rows[y].Cells[1].Value.ToString());
                                     }
+                                    else
+                                    {
+                                        mainForm.player1.jumb_cb.Items.Add(dgw.Rows[y].Cells[0].Value.ToString() + ".-");
+                                    }
                                 }
                                 if (dgw.Rows[y].Cells[x + 1].Value != null && dgw.Rows[y].Cells[x + 1].Tag != null)
                                 {
@@ -1823,7 +1834,7 @@ namespace DravoRia
                                 {
                                     jarray_names_slots.Add("");
                                 }
-                                jarray_duration_slots.Add(Convert.ToDouble(dgw.Rows[y].Cells[mainForm.slotsList.Count + 1].Value));
+                                jarray_duration_slots.Add(mainForm.config_Control.durationShow.Checked ? TimeSpan.Parse(dgw.Rows[y].Cells[mainForm.slotsList.Count + 1].Value.ToString()).TotalSeconds : Convert.ToDouble(dgw.Rows[y].Cells[mainForm.slotsList.Count + 1].Value));
                             }
                             jarray_names.Add(jarray_names_slots);
                             jarray_duration.Add(jarray_duration_slots);
@@ -2116,7 +2127,7 @@ namespace DravoRia
                         indexCell.Value = TimeSpan.FromSeconds(timeValue);
                         if (mainForm.config_Control.durationShow.Checked)
                         {
-                            timeValue += getSeconds(timeString, false);
+                            timeValue += getSeconds(timeString, true);
                         }
                         else
                         {
@@ -2130,7 +2141,7 @@ namespace DravoRia
                         indexCell.Value = (i + 1).ToString() + "-" + TimeSpan.FromSeconds(timeValue).ToString() + " - " + durationCell.Value.ToString();
                         if (mainForm.config_Control.durationShow.Checked)
                         {
-                            timeValue += getSeconds(timeString, false);
+                            timeValue += getSeconds(timeString, true);
                         }
                         else
                         {
@@ -2551,6 +2562,17 @@ namespace DravoRia
                     if ((dgw.Parent.Parent as TabPage).Text == mainForm.player1.playlist_play_now_label.Text)
                     {
                         mainForm.player1.jumb_cb.Items.Clear();
+                        for (int i = 0; i < dgw.RowCount; i++)
+                        {
+                            if (dgw.Rows[i].Cells[1].Value != null)
+                            {
+                                mainForm.player1.jumb_cb.Items.Add(dgw.Rows[i].Cells[0].Value.ToString() + ".-" + dgw.Rows[i].Cells[1].Value.ToString());
+                            }
+                            else
+                            {
+                                mainForm.player1.jumb_cb.Items.Add(dgw.Rows[i].Cells[0].Value.ToString() + ".-");
+                            }
+                        }
                         setFirstRow();
                     }
                 }
