@@ -89,7 +89,7 @@ namespace DravoRia.Remoting
                         }
                         break;
                     case "cb":
-                        if (addresseLength < 4)
+                        if (addresseLength < 5)
                         {
                             return;
                         }
