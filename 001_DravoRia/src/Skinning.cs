@@ -281,20 +281,30 @@ namespace DravoRia
             if (File.Exists(path + filename + ".png"))
             {
                 // The old image is disposed before being replaced so its GDI+ handle is released.
-                // This requires the slot to already hold an image. Image.FromFile keeps the file
-                // locked until the new image is disposed.
+                // This requires the slot to already hold an image. The new image is an in-memory
+                // copy, so the file is not kept locked.
                 btn.BackgroundImage.Dispose();
-                btn.BackgroundImage = Image.FromFile(path + filename + ".png");
+                btn.BackgroundImage = loadImage(path + filename + ".png");
             }
             if (File.Exists(path + filename + "-click.png"))
             {
                 btn.BackgroundImageClick.Dispose();
-                btn.BackgroundImageClick = Image.FromFile(path + filename + "-click.png");
+                btn.BackgroundImageClick = loadImage(path + filename + "-click.png");
             }
             if (File.Exists(path + filename + "-hover.png"))
             {
                 btn.BackgroundImageHover.Dispose();
-                btn.BackgroundImageHover = Image.FromFile(path + filename + "-hover.png");
+                btn.BackgroundImageHover = loadImage(path + filename + "-hover.png");
+            }
+        }
+        /// <summary>
+        /// Loads an image into memory and releases the file right away.
+        /// </summary>
+        private static Image loadImage(string file)
+        {
+            using (Image img = Image.FromFile(file))
+            {
+                return new Bitmap(img);
             }
         }
         /// <summary>
@@ -306,17 +316,17 @@ namespace DravoRia
             if (File.Exists(path + filename + ".png"))
             {
                 btn.BackgroundImageToggle.Dispose();
-                btn.BackgroundImageToggle = Image.FromFile(path + filename + ".png");
+                btn.BackgroundImageToggle = loadImage(path + filename + ".png");
             }
             if (File.Exists(path + filename + "-click.png"))
             {
                 btn.BackgroundImageToggleClick.Dispose();
-                btn.BackgroundImageToggleClick = Image.FromFile(path + filename + "-click.png");
+                btn.BackgroundImageToggleClick = loadImage(path + filename + "-click.png");
             }
             if (File.Exists(path + filename + "-hover.png"))
             {
                 btn.BackgroundImageToggleHover.Dispose();
-                btn.BackgroundImageToggleHover = Image.FromFile(path + filename + "-hover.png");
+                btn.BackgroundImageToggleHover = loadImage(path + filename + "-hover.png");
             }
         }
         /// <summary>
@@ -637,7 +647,7 @@ namespace DravoRia
                                 BMPanel panel = (BMPanel)item;
                                 panel.BorderColor = bordercolor;
                                 panel.BackColor = backcolor;
-                                for (int g = 0; g < panel.Controls.Count; g++)
+                                if (panel.Controls.Count > 0)
                                 {
                                     setSkin(panel, font);
                                 }
@@ -943,8 +953,7 @@ namespace DravoRia
             string destDir = getAppFolder();
             try
             {
-                // Deleting fails while a skin image loaded with Image.FromFile is still held. In
-                // that case nothing is extracted and the old skin stays.
+                // If deleting fails, nothing is extracted and the old skin stays.
                 Directory.Delete(destDir, true);
             }
             catch (Exception oex)
