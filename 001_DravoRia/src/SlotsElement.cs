@@ -760,7 +760,7 @@ namespace DravoRia
         {
             if (m_id > -1 && mainForm.slotsList.Count > m_id) mainForm.slotsList[m_id].module = moduleCount.Value;
 
-            dimensionX.Value = moduleSizeX.Value * moduleCount.Value;
+            dimensionX.Value = Math.Min(moduleSizeX.Value * moduleCount.Value, dimensionX.Maximum);
         }
 
         /// <summary>
@@ -771,7 +771,7 @@ namespace DravoRia
         {
             if (m_id > -1 && mainForm.slotsList.Count > m_id) mainForm.slotsList[m_id].module = moduleCount.Value;
 
-            dimensionX.Value = moduleSizeX.Value * moduleCount.Value;
+            dimensionX.Value = Math.Min(moduleSizeX.Value * moduleCount.Value, dimensionX.Maximum);
         }
 
         /// <summary>
