@@ -396,7 +396,7 @@ namespace DravoRia
                                     {
                                         for (int j = 0; j < dgw.SelectedCells.Count; j++)
                                         {
-                                            if (dgw.SelectedCells[j].ColumnIndex != mainForm.slotsList.Count + 1)
+                                            if (dgw.SelectedCells[j].ColumnIndex != dgw.Columns.Count - 1)
                                             {
                                                 dgw.SelectedCells[j].Value = mainForm.copyCell[0].Value;
                                                 dgw.SelectedCells[j].Tag = mainForm.copyCell[0].Tag;
@@ -416,7 +416,7 @@ namespace DravoRia
                                             {
                                                 DataGridViewCell cell = dgw.Rows[colIndex].Cells[rowIndex];
 
-                                                if (cell.ColumnIndex != mainForm.slotsList.Count + 1)
+                                                if (cell.ColumnIndex != dgw.Columns.Count - 1)
                                                 {
                                                     cell.Value = mainForm.copyCell[i].Value;
                                                     cell.Tag = mainForm.copyCell[i].Tag;
