@@ -48,14 +48,13 @@ namespace DravoRia
                     if (slots[i].getId() == -1) slotsList[i].setId(i);
                     addMasterSlots(i);
                     DataGridView dgwLog = (DataGridView)mainForm.config_Control.tabControl1.TabPages["log"].Controls["dgw"];
+                    mainForm.config_Control.insertRowLog(i, dgwLog);
                     for (int j = 0; j < dgwLog.Rows.Count; j++)
                     {
-                        // Slot i sits in column i + 1, so column slotsList.Count belongs to the
-                        // last slot; its log cells are blanked.
-                        dgwLog.Rows[j].Cells[slotsList.Count].Value = "";
-                        dgwLog.Rows[j].Cells[slotsList.Count].Tag = "";
+                        // Slot i sits in column i + 1; its log cells are blanked.
+                        dgwLog.Rows[j].Cells[i + 1].Value = "";
+                        dgwLog.Rows[j].Cells[i + 1].Tag = "";
                     }
-                    mainForm.config_Control.insertRowLog(i, dgwLog);
                 }
             }
             else slotsList = new List<SlotsElement>();
@@ -401,11 +400,11 @@ namespace DravoRia
             if (nearestIndex == currentIndex + 1)
                 if (dropLocation.Y < nearestControl.Top + (nearestControl.Height / 2))
                     return;
-            // When moving up with the pointer in the upper half of the target, the index goes one
-            // lower, but never below 0.
+            // When moving up with the pointer in the lower half of the target, the slot goes
+            // after the target, so the index goes one higher.
             bool direction = nearestIndex < currentIndex;
-            if (dropLocation.Y < nearestControl.Top + (nearestControl.Height / 2) & direction && nearestIndex > 0)
-                nearestIndex--;
+            if (dropLocation.Y > nearestControl.Top + (nearestControl.Height / 2) & direction)
+                nearestIndex++;
             flowPanel.Controls.SetChildIndex(slotElement, nearestIndex);
             // slotsList is rebuilt in panel order, so ids and displayIndex become zero-based
             // positions.
