@@ -55,7 +55,7 @@ namespace DravoRia
 			projectRoot.Name = "Project";
 			var fileInformation1 = new FileInfo(filename);
 			save_project = fileInformation1.FullName;
-			projectRoot.Text = fileInformation1.Name.Replace(fileInformation1.Extension, "");
+			projectRoot.Text = fileInformation1.Extension.Length > 0 ? fileInformation1.Name.Replace(fileInformation1.Extension, "") : fileInformation1.Name;
 			projectRoot.ToolTipText = fileInformation1.FullName;
 			projectRoot.Tag = "folder";
 			treeView.Nodes.Add(projectRoot);

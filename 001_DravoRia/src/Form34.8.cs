@@ -286,7 +286,7 @@ namespace DravoRia
             try
             {
                 FileInfo fi = new FileInfo(this.save_project);
-                tv.Nodes["Project"].Text = fi.Name.Replace(fi.Extension, "");
+                tv.Nodes["Project"].Text = fi.Extension.Length > 0 ? fi.Name.Replace(fi.Extension, "") : fi.Name;
 
                 Newtonsoft.Json.Linq.JObject root = new Newtonsoft.Json.Linq.JObject();
                 root.Add("config", this.json_filenames);
