@@ -241,21 +241,18 @@ namespace DravoRia.Tests
                     {
                         engine.ReceiveTimeout = 10000;
                         NetworkStream stream = engine.GetStream();
-                        JObject request;
-                        do
-                        {
-                            // "Bm!", the length least significant byte first, the JSON.
-                            byte[] head = take(stream, 6);
-                            Assert.Equal("Bm!", Encoding.ASCII.GetString(head, 0, 3));
-                            request = JObject.Parse(Encoding.UTF8.GetString(take(stream, head[3] | head[4] << 8 | head[5] << 16)));
-                        }
-                        while ((string)request["method"] != "getMaxTextureSize");
+                        JObject request = next(stream, "getMaxTextureSize");
 
                         Label textureSize = (Label)Show.field(client, "textureSize");
                         stream.Write(new byte[] { 0, 13, 10, (byte)'x' }, 0, 4);
                         answer(stream, new JObject { { "size", 1 } });
                         answer(stream, new JObject { { "size", 4096 }, { "padding", new string('.', 300) }, { "id", request["id"] } });
                         Assert.True(main.waitFor(() => textureSize.Text == "4096 px"));
+
+                        // The length bytes may come apart.
+                        request = next(stream, "getCaptureList");
+                        answer(stream, new JObject { { "result", new JArray("Split") }, { "id", request["id"] } }, 4);
+                        Assert.True(main.waitFor(() => main.form.treeControl.treeView1.Nodes["input"].Nodes.ContainsKey("Split")));
                     }
                 }
                 finally
@@ -263,6 +260,21 @@ namespace DravoRia.Tests
                     fake.Stop();
                 }
             }
+        }
+
+        /// <summary>The first request of that method the client sends from now on.</summary>
+        static JObject next(NetworkStream stream, string method)
+        {
+            JObject request;
+            do
+            {
+                // "Bm!", the length least significant byte first, the JSON.
+                byte[] head = take(stream, 6);
+                Assert.Equal("Bm!", Encoding.ASCII.GetString(head, 0, 3));
+                request = JObject.Parse(Encoding.UTF8.GetString(take(stream, head[3] | head[4] << 8 | head[5] << 16)));
+            }
+            while ((string)request["method"] != method);
+            return request;
         }
 
         static byte[] take(NetworkStream stream, int count)
@@ -279,11 +291,17 @@ namespace DravoRia.Tests
         /// <summary>
         /// A frame as the engine sends it: "Bm!", the length most significant byte first, the JSON.
         /// </summary>
-        static void answer(NetworkStream stream, JObject reply)
+        static void answer(NetworkStream stream, JObject reply, int split = 0)
         {
             byte[] json = Encoding.UTF8.GetBytes(reply.ToString());
             byte[] frame = new byte[] { 0x42, 0x6d, 0x21, (byte)(json.Length >> 16), (byte)(json.Length >> 8), (byte)json.Length }.Concat(json).ToArray();
-            stream.Write(frame, 0, frame.Length);
+            if (split > 0)
+            {
+                // The first bytes alone, the rest a moment later.
+                stream.Write(frame, 0, split);
+                System.Threading.Thread.Sleep(200);
+            }
+            stream.Write(frame, split, frame.Length - split);
         }
 
         [Fact]
@@ -358,6 +376,21 @@ namespace DravoRia.Tests
                     main.form.switch_function.PerformClick();
                 });
                 show.waitFor("setFX", p => (int)p["id"] == 0 && (string)p["fx"] == "bright" && (double)p["value"] == 2);
+
+                // Stored values come back when the slot is chosen again.
+                BMFader bright = (BMFader)Show.field(main.form.colorCorrection, "fader_bright");
+                Assert.Equal(200, main.ui_(() =>
+                {
+                    main.form.switch_function.PerformClick();
+                    main.form.colorCorrection.slots.SelectedIndex = 0;
+                    bright.Value = 200;
+                    ((Button)Show.field(main.form.colorCorrection, "store_color_0")).PerformClick();
+                    ((Button)Show.field(main.form.colorCorrection, "reset_all")).PerformClick();
+                    main.form.colorCorrection.slots.SelectedIndex = -1;
+                    main.form.colorCorrection.slots.SelectedIndex = 0;
+                    main.form.switch_function.PerformClick();
+                    return bright.Value;
+                }));
             }
         }
 
@@ -437,6 +470,11 @@ namespace DravoRia.Tests
             using (Show show = new Show(main, 1))
             {
                 ClientsControl second = show.addEngine("127.0.0.2");
+                // A path goes to each client under its own drive, the given one where it has none.
+                main.ui_(() => show.client.Drive.SelectedIndex = 2);
+                main.form.client_send(0, "path", "C:\\clips\\a.mp4");
+                show.waitFor("setPath", p => (string)p["path"] == "D:\\clips\\a.mp4", 0);
+                show.waitFor("setPath", p => (string)p["path"] == "C:\\clips\\a.mp4", 1);
                 main.ui_(() =>
                 {
                     second.renderGroup.Value = 2;

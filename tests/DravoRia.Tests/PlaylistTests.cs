@@ -203,5 +203,32 @@ namespace DravoRia.Tests
             // The first column starts as Nr - Time, whose running time gives the playlist's total.
             Assert.Equal("00:00:30", main.ui_(() => gui.field<Label>(playlist, "playlist_duration").Text));
         }
+
+        [Fact]
+        public void RunningTimesAddUpDurationsShownAsHoursMinutesSeconds()
+        {
+            config_control config = form.config_Control;
+            int column = main.ui_(() => config.firstCloumn.SelectedIndex);
+            try
+            {
+                main.ui_(() =>
+                {
+                    config.firstCloumn.SelectedItem = "Time";
+                    config.durationShow.Checked = true;
+                });
+                click(() => playlist.btn_add);
+                click(() => playlist.btn_add);
+                Assert.Equal(TimeSpan.FromSeconds(10), main.ui_(() => grid.Rows[1].Cells[0].Value));
+                Assert.Equal("00:00:20", main.ui_(() => gui.field<Label>(playlist, "playlist_duration").Text));
+            }
+            finally
+            {
+                main.ui_(() =>
+                {
+                    config.durationShow.Checked = false;
+                    config.firstCloumn.SelectedIndex = column;
+                });
+            }
+        }
     }
 }

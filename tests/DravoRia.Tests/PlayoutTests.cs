@@ -99,6 +99,11 @@ namespace DravoRia.Tests
                 });
                 show.waitFor("setPath", path(0, "a.png"));
 
+                // A row inserted in the playlist on air joins the jump list.
+                new Gui(main).pressCell(playlist.getDgw(), 0, 1);
+                main.ui_(() => playlist.btn_insert.PerformClick());
+                Assert.Equal(4, main.ui_(() => player.jumb_cb.Items.Count));
+
                 show.clear();
                 main.ui_(() => player.stop_button.PerformClick());
                 for (int layer = 0; layer < 2; layer++)
