@@ -53,10 +53,10 @@ namespace DravoRia
 
 			var projectRoot = new ControlsV2.ProjectTreeview.TreeRoot();
 			projectRoot.Name = "Project";
-			var fileInformation1 = new FileInfo(filename);
-			save_project = fileInformation1.FullName;
-			projectRoot.Text = fileInformation1.Extension.Length > 0 ? fileInformation1.Name.Replace(fileInformation1.Extension, "") : fileInformation1.Name;
-			projectRoot.ToolTipText = fileInformation1.FullName;
+			var projectFile = new FileInfo(filename);
+			save_project = projectFile.FullName;
+			projectRoot.Text = projectFile.Extension.Length > 0 ? projectFile.Name.Replace(projectFile.Extension, "") : projectFile.Name;
+			projectRoot.ToolTipText = projectFile.FullName;
 			projectRoot.Tag = "folder";
 			treeView.Nodes.Add(projectRoot);
 			treeView.SelectedNode = treeView.Nodes[0];
@@ -67,7 +67,7 @@ namespace DravoRia
 				treeControl.treeview_menustrip_multirotation;
 			addRootNode(treeView, "SubComposition", "Sub Composition");
 			addRootNode(treeView, "Web", "Web");
-			project_path = fileInformation1.DirectoryName;
+			project_path = projectFile.DirectoryName;
 			json_filenames = new JObject();
 			json_compositions = new JObject();
 			json_textcompositions = new JObject();
@@ -171,34 +171,34 @@ namespace DravoRia
 				// root. The last entry is the root itself, so the walk starts at Count - 2 and
 				// steps down toward the direct parent. For example, ["Sub","Media","Project"]
 				// resolves Project -> Media -> Sub.
-				var jarray1 = (JArray) parentNodes[k];
-				var treeNode = treeView.Nodes["Project"];
-				if(jarray1.Count > 1)
+				var mediaAncestors = (JArray) parentNodes[k];
+				var mediaParent = treeView.Nodes["Project"];
+				if(mediaAncestors.Count > 1)
 				{
-					for(var l = jarray1.Count - 2; l >= 0; l--)
+					for(var l = mediaAncestors.Count - 2; l >= 0; l--)
 					{
 						// A parent name that is not found gives null here, and the Add below then
 						// throws. Parents must therefore appear in treenodes before their
 						// children.
-						treeNode = treeNode.Nodes[(string) jarray1[l]];
+						mediaParent = mediaParent.Nodes[(string) mediaAncestors[l]];
 					}
 				}
 
-				var key = (string) treenodes[k];
-				var text = (string) treenodesName[k];
-				ControlsV2.ProjectTreeview.TreeElement? treeElement;
+				var nodeKey = (string) treenodes[k];
+				var nodeText = (string) treenodesName[k];
+				ControlsV2.ProjectTreeview.TreeElement? mediaNode;
 				// Any non-empty folder marker makes the entry a folder in the media tree. The
 				// other trees below compare against exact marker strings instead.
 				if(node_folder_array[k].ToString() != "")
 				{
-					treeElement = new ControlsV2.ProjectTreeview.TreeFolder(key, text);
+					mediaNode = new ControlsV2.ProjectTreeview.TreeFolder(nodeKey, nodeText);
 				}
 				else
 				{
-					treeElement = new ControlsV2.ProjectTreeview.TreeFile(key, text);
+					mediaNode = new ControlsV2.ProjectTreeview.TreeFile(nodeKey, nodeText);
 				}
 
-				treeNode.Nodes.Add(treeElement);
+				mediaParent.Nodes.Add(mediaNode);
 			}
 
 			if(maindoc.ContainsKey("multirotation"))
@@ -214,44 +214,44 @@ namespace DravoRia
 				node_folder_array = (JArray) maindoc["node_folder_array_Multi"];
 				for(var j = 0; j < treenodes.Count; j++)
 				{
-					var jarray2 = (JArray) parentNodes[j];
-					var treeNode2 = treeView.Nodes["Multirotation"];
-					if(jarray2.Count > 1)
+					var multirotationAncestors = (JArray) parentNodes[j];
+					var multirotationParent = treeView.Nodes["Multirotation"];
+					if(multirotationAncestors.Count > 1)
 					{
-						for(var i = jarray2.Count - 2; i >= 0; i--)
+						for(var i = multirotationAncestors.Count - 2; i >= 0; i--)
 						{
 							// Once a lookup misses, the remaining levels are skipped and the entry
 							// is dropped by the null check below. The media tree does not do this.
-							if(treeNode2 == null)
+							if(multirotationParent == null)
 							{
 								continue;
 							}
 
-							treeNode2 = treeNode2.Nodes[(string) jarray2[i]];
+							multirotationParent = multirotationParent.Nodes[(string) multirotationAncestors[i]];
 						}
 					}
 
-					if(treeNode2 != null)
+					if(multirotationParent != null)
 					{
-						ControlsV2.ProjectTreeview.TreeElement? treeElement2;
+						ControlsV2.ProjectTreeview.TreeElement? multirotationNode;
 						// Both the plain "folder" marker and "folder-Multi" count as folders here.
 						// Either one is stored back as "folder-Multi".
 						if(node_folder_array[j].ToString() == "folder-Multi" ||
 						   node_folder_array[j].ToString() == "folder")
 						{
-							treeElement2 = new ControlsV2.ProjectTreeview.TreeFolder();
-							treeElement2.Tag = "folder-Multi";
+							multirotationNode = new ControlsV2.ProjectTreeview.TreeFolder();
+							multirotationNode.Tag = "folder-Multi";
 						}
 						else
 						{
-							treeElement2 = new ControlsV2.ProjectTreeview.TreeFile(
+							multirotationNode = new ControlsV2.ProjectTreeview.TreeFile(
 								ControlsV2.ProjectTreeview.bmTreeTypes.multirotation);
-							treeElement2.Tag = "Multirotation";
+							multirotationNode.Tag = "Multirotation";
 						}
 
-						treeElement2.Text = (string) treenodesName[j];
-						treeElement2.Name = (string) treenodes[j];
-						treeNode2.Nodes.Add(treeElement2);
+						multirotationNode.Text = (string) treenodesName[j];
+						multirotationNode.Name = (string) treenodes[j];
+						multirotationParent.Nodes.Add(multirotationNode);
 					}
 				}
 			}
@@ -269,39 +269,39 @@ namespace DravoRia
 				node_folder_array = (JArray) maindoc["node_folder_array_Comp"];
 				for(var j = 0; j < treenodes.Count; j++)
 				{
-					var jarray3 = (JArray) parentNodes[j];
-					var treeNode3 = treeView.Nodes["Composition"];
-					if(jarray3.Count > 1)
+					var compositionAncestors = (JArray) parentNodes[j];
+					var compositionParent = treeView.Nodes["Composition"];
+					if(compositionAncestors.Count > 1)
 					{
-						for(var i = jarray3.Count - 2; i >= 0; i--)
+						for(var i = compositionAncestors.Count - 2; i >= 0; i--)
 						{
-							if(treeNode3 == null)
+							if(compositionParent == null)
 							{
 								continue;
 							}
 
-							treeNode3 = treeNode3.Nodes[(string) jarray3[i]];
+							compositionParent = compositionParent.Nodes[(string) compositionAncestors[i]];
 						}
 					}
 
-					if(treeNode3 != null)
+					if(compositionParent != null)
 					{
-						ControlsV2.ProjectTreeview.TreeElement? treeElement2;
+						ControlsV2.ProjectTreeview.TreeElement? compositionNode;
 						if(node_folder_array[j].ToString() == "folder-Comp")
 						{
-							treeElement2 = new ControlsV2.ProjectTreeview.TreeFolder();
-							treeElement2.Tag = "folder-Comp";
+							compositionNode = new ControlsV2.ProjectTreeview.TreeFolder();
+							compositionNode.Tag = "folder-Comp";
 						}
 						else
 						{
-							treeElement2 = new ControlsV2.ProjectTreeview.TreeFile(
+							compositionNode = new ControlsV2.ProjectTreeview.TreeFile(
 								ControlsV2.ProjectTreeview.bmTreeTypes.composition);
-							treeElement2.Tag = "Composition";
+							compositionNode.Tag = "Composition";
 						}
 
-						treeElement2.Text = (string) treenodesName[j];
-						treeElement2.Name = (string) treenodes[j];
-						treeNode3.Nodes.Add(treeElement2);
+						compositionNode.Text = (string) treenodesName[j];
+						compositionNode.Name = (string) treenodes[j];
+						compositionParent.Nodes.Add(compositionNode);
 					}
 				}
 			}
@@ -323,33 +323,33 @@ namespace DravoRia
 				{
 					for(var j = 0; j < treenodes.Count; j++)
 					{
-						var jarray4 = (JArray) parentNodes[j];
-						var treeNode4 = treeView.Nodes["TextComposition"];
-						if(jarray4.Count > 1)
+						var textCompositionAncestors = (JArray) parentNodes[j];
+						var textCompositionParent = treeView.Nodes["TextComposition"];
+						if(textCompositionAncestors.Count > 1)
 						{
-							for(var i = jarray4.Count - 2; i >= 0; i--)
+							for(var i = textCompositionAncestors.Count - 2; i >= 0; i--)
 							{
-								treeNode4 = treeNode4.Nodes[(string) jarray4[i]];
+								textCompositionParent = textCompositionParent.Nodes[(string) textCompositionAncestors[i]];
 							}
 						}
 
 						node_folder_array[j].ToString();
-						ControlsV2.ProjectTreeview.TreeElement? treeElement2;
+						ControlsV2.ProjectTreeview.TreeElement? textCompositionNode;
 						if(node_folder_array[j].ToString() == "folder-TextComp")
 						{
-							treeElement2 = new ControlsV2.ProjectTreeview.TreeFolder();
-							treeElement2.Tag = "folder-TextComp";
+							textCompositionNode = new ControlsV2.ProjectTreeview.TreeFolder();
+							textCompositionNode.Tag = "folder-TextComp";
 						}
 						else
 						{
-							treeElement2 = new ControlsV2.ProjectTreeview.TreeFile(
+							textCompositionNode = new ControlsV2.ProjectTreeview.TreeFile(
 								ControlsV2.ProjectTreeview.bmTreeTypes.textcomposition);
-							treeElement2.Tag = "Text";
+							textCompositionNode.Tag = "Text";
 						}
 
-						treeElement2.Text = (string) treenodesName[j];
-						treeElement2.Name = (string) treenodes[j];
-						treeNode4.Nodes.Add(treeElement2);
+						textCompositionNode.Text = (string) treenodesName[j];
+						textCompositionNode.Name = (string) treenodes[j];
+						textCompositionParent.Nodes.Add(textCompositionNode);
 					}
 				}
 			}
@@ -369,33 +369,33 @@ namespace DravoRia
 				{
 					for(var j = 0; j < treenodes.Count; j++)
 					{
-						var jarray5 = (JArray) parentNodes[j];
-						var treeNode5 = treeView.Nodes["SubComposition"];
-						if(jarray5.Count > 1)
+						var subCompositionAncestors = (JArray) parentNodes[j];
+						var subCompositionParent = treeView.Nodes["SubComposition"];
+						if(subCompositionAncestors.Count > 1)
 						{
-							for(var i = jarray5.Count - 2; i >= 0; i--)
+							for(var i = subCompositionAncestors.Count - 2; i >= 0; i--)
 							{
-								treeNode5 = treeNode5.Nodes[(string) jarray5[i]];
+								subCompositionParent = subCompositionParent.Nodes[(string) subCompositionAncestors[i]];
 							}
 						}
 
 						node_folder_array[j].ToString();
-						ControlsV2.ProjectTreeview.TreeElement? treeElement2;
+						ControlsV2.ProjectTreeview.TreeElement? subCompositionNode;
 						if(node_folder_array[j].ToString() == "folder-SubComp")
 						{
-							treeElement2 = new ControlsV2.ProjectTreeview.TreeFolder();
-							treeElement2.Tag = "folder-SubComp";
+							subCompositionNode = new ControlsV2.ProjectTreeview.TreeFolder();
+							subCompositionNode.Tag = "folder-SubComp";
 						}
 						else
 						{
-							treeElement2 = new ControlsV2.ProjectTreeview.TreeFile(
+							subCompositionNode = new ControlsV2.ProjectTreeview.TreeFile(
 								ControlsV2.ProjectTreeview.bmTreeTypes.subComposition);
-							treeElement2.Tag = "SubComposition";
+							subCompositionNode.Tag = "SubComposition";
 						}
 
-						treeElement2.Text = (string) treenodesName[j];
-						treeElement2.Name = (string) treenodes[j];
-						treeNode5.Nodes.Add(treeElement2);
+						subCompositionNode.Text = (string) treenodesName[j];
+						subCompositionNode.Name = (string) treenodes[j];
+						subCompositionParent.Nodes.Add(subCompositionNode);
 					}
 				}
 			}
@@ -415,79 +415,79 @@ namespace DravoRia
 				{
 					for(var j = 0; j < treenodes.Count; j++)
 					{
-						var jarray6 = (JArray) parentNodes[j];
-						var treeNode6 = treeView.Nodes["Web"];
-						if(jarray6.Count > 1)
+						var webAncestors = (JArray) parentNodes[j];
+						var webParent = treeView.Nodes["Web"];
+						if(webAncestors.Count > 1)
 						{
-							for(var i = jarray6.Count - 2; i >= 0; i--)
+							for(var i = webAncestors.Count - 2; i >= 0; i--)
 							{
-								treeNode6 = treeNode6.Nodes[(string) jarray6[i]];
+								webParent = webParent.Nodes[(string) webAncestors[i]];
 							}
 						}
 
 						node_folder_array[j].ToString();
-						ControlsV2.ProjectTreeview.TreeElement? treeElement2;
+						ControlsV2.ProjectTreeview.TreeElement? webNode;
 						if(node_folder_array[j].ToString() == "folder-Web")
 						{
-							treeElement2 = new ControlsV2.ProjectTreeview.TreeFolder();
-							treeElement2.Tag = "folder-Web";
+							webNode = new ControlsV2.ProjectTreeview.TreeFolder();
+							webNode.Tag = "folder-Web";
 						}
 						else
 						{
-							treeElement2 = new ControlsV2.ProjectTreeview.TreeFile(
+							webNode = new ControlsV2.ProjectTreeview.TreeFile(
 								ControlsV2.ProjectTreeview.bmTreeTypes.web);
-							treeElement2.Tag = "Web";
+							webNode.Tag = "Web";
 						}
 
-						treeElement2.Text = (string) treenodesName[j];
-						treeElement2.Name = (string) treenodes[j];
-						treeNode6.Nodes.Add(treeElement2);
+						webNode.Text = (string) treenodesName[j];
+						webNode.Name = (string) treenodes[j];
+						webParent.Nodes.Add(webNode);
 					}
 				}
 			}
 
 			json_filenames.Children();
-			var list1 = new List<string>();
-			foreach(var jproperty in json_filenames.Children().OfType<JProperty>())
+			var missingFiles = new List<string>();
+			foreach(var fileProperty in json_filenames.Children().OfType<JProperty>())
 			{
-				jproperty.Value["name"].ToString();
-				var key2 = jproperty.Value["handle"].ToString();
+				fileProperty.Value["name"].ToString();
+				var fileHandle = fileProperty.Value["handle"].ToString();
 				// The handle is searched across the whole tree, including children. The same
 				// handle can match nodes in several branches.
-				var treeNodeArray = treeView.Nodes.Find(key2, true);
-				if(treeNodeArray.Length == 0)
+				var matchingNodes = treeView.Nodes.Find(fileHandle, true);
+				if(matchingNodes.Length == 0)
 				{
 					continue;
 				}
 
-				for(var m = 0; m < treeNodeArray.Length; m++)
+				for(var m = 0; m < matchingNodes.Length; m++)
 				{
 					// Only nodes with no Tag are treated as media files. Folders and typed entries
 					// always get a Tag above, so they are skipped.
-					if(treeNodeArray[m].Tag != null)
+					if(matchingNodes[m].Tag != null)
 					{
 						continue;
 					}
 
 					// The existence check writes a "state" back into json_filenames. The playlist
 					// loop further down reads that state to mark missing cells red.
-					if(File.Exists(jproperty.Value["fullname"].ToString()))
+					if(File.Exists(fileProperty.Value["fullname"].ToString()))
 					{
-						treeNodeArray[m].StateImageKey = "media.png";
-						treeNodeArray[m].ImageKey = "media.png";
-						treeNodeArray[m].SelectedImageKey = "media.png";
-						json_filenames[jproperty.Name]["state"] = "ok";
+						matchingNodes[m].StateImageKey = "media.png";
+						matchingNodes[m].ImageKey = "media.png";
+						matchingNodes[m].SelectedImageKey = "media.png";
+						json_filenames[fileProperty.Name]["state"] = "ok";
 					}
 					else
 					{
 						// A file name is added once for each tree node that refers to it. The
 						// missing-file count can therefore be higher than the number of distinct
 						// files.
-						list1.Add(jproperty.Value["fullname"].ToString());
-						treeNodeArray[m].StateImageKey = "media_broken.png";
-						treeNodeArray[m].ImageKey = "media_broken.png";
-						treeNodeArray[m].SelectedImageKey = "media_broken.png";
-						json_filenames[jproperty.Name]["state"] = "file not found";
+						missingFiles.Add(fileProperty.Value["fullname"].ToString());
+						matchingNodes[m].StateImageKey = "media_broken.png";
+						matchingNodes[m].ImageKey = "media_broken.png";
+						matchingNodes[m].SelectedImageKey = "media_broken.png";
+						json_filenames[fileProperty.Name]["state"] = "file not found";
 					}
 				}
 			}
@@ -514,26 +514,26 @@ namespace DravoRia
 			}
 
 			var eventBtnControls = eventPanel.Controls;
-			var controls1 = emptyEvents.ToArray();
-			eventBtnControls.AddRange(controls1);
+			var eventControls = emptyEvents.ToArray();
+			eventBtnControls.AddRange(eventControls);
 			// Playlists are sorted by key name, which sets the tab order. Each key carries a
 			// three-character prefix that is stripped from the tab title below.
-			var list2 = (from p in json_playlists.Properties()
-				select p.Name).ToList();
-			list2.Sort();
+			var playlistKeys = (from playlistProperty in json_playlists.Properties()
+				select playlistProperty.Name).ToList();
+			playlistKeys.Sort();
 			if(maindoc.ContainsKey("slots"))
 			{
-				var jarray7 = (JArray) maindoc["slots"];
-				var flag = false;
+				var savedSlots = (JArray) maindoc["slots"];
+				var slotsLocked = false;
 				// The "lockSlots" flag is passed to setSlotInformations here. It is applied again
 				// through setLockSlots near the end of the load.
 				if(maindoc.ContainsKey("lockSlots") && (bool) maindoc["lockSlots"])
 				{
-					flag = true;
+					slotsLocked = true;
 				}
 
-				config_Control.setSlotInformations(jarray7, flag);
-				if(jarray7.Count > 0 && centerPanel.Controls["noSlots"] != null)
+				config_Control.setSlotInformations(savedSlots, slotsLocked);
+				if(savedSlots.Count > 0 && centerPanel.Controls["noSlots"] != null)
 				{
 					// The "noSlots" placeholder is removed only when at least one slot was loaded.
 					centerPanel.Controls["noSlots"].Dispose();
@@ -556,64 +556,64 @@ namespace DravoRia
 			config_Control.clearOverlay();
 			if(maindoc.ContainsKey("overlayer"))
 			{
-				var jarray8 = (JArray) maindoc["overlayer"];
-				config_Control.setOverlayInformations(jarray8, false);
+				var savedOverlays = (JArray) maindoc["overlayer"];
+				config_Control.setOverlayInformations(savedOverlays, false);
 			}
 
 			textList.Clear();
 			config_Control.clearText();
 			if(maindoc.ContainsKey("textlayer"))
 			{
-				var jarray9 = (JArray) maindoc["textlayer"];
-				for(var j = 0; j < jarray9.Count; j++)
+				var savedTextLayers = (JArray) maindoc["textlayer"];
+				for(var j = 0; j < savedTextLayers.Count; j++)
 				{
-					var jobject3 = (JObject) jarray9[j];
+					var textLayer = (JObject) savedTextLayers[j];
 					var textControl = new TextControl();
 					textControl.init(this);
 					textControl.AllowDrop = true;
 					textControl.Disposed += config_Control.overlayControl_Disposed;
-					textControl.Name = (string) jobject3["overlayName"];
-					textControl.setTag((int) jobject3["overlayTag"]);
+					textControl.Name = (string) textLayer["overlayName"];
+					textControl.setTag((int) textLayer["overlayTag"]);
 					// position is read both as ints and as doubles. The fractional parts are kept
 					// only in the numeric fields.
-					textControl.position = jobject3["position"].ToObject<int[]>();
-					textControl.posX.Value = (decimal) jobject3["position"].ToObject<double[]>()![0];
-					textControl.posY.Value = (decimal) jobject3["position"].ToObject<double[]>()![1];
-					textControl.dimensionX.Value = (decimal) jobject3["size"].ToObject<double[]>()![0];
-					textControl.dimensionY.Value = (decimal) jobject3["size"].ToObject<double[]>()![1];
-					textControl.bmFader1.Value = (int) jobject3["opacity"];
-					textControl.cropLeftNum.Value = (decimal) jobject3["crop"].ToObject<double[]>()![0];
-					textControl.cropRightNum.Value = (decimal) jobject3["crop"].ToObject<double[]>()![1];
-					textControl.cropTopNum.Value = (decimal) jobject3["crop"].ToObject<double[]>()![2];
-					textControl.cropBottomNum.Value = (decimal) jobject3["crop"].ToObject<double[]>()![3];
-					if(jobject3.ContainsKey("color"))
+					textControl.position = textLayer["position"].ToObject<int[]>();
+					textControl.posX.Value = (decimal) textLayer["position"].ToObject<double[]>()![0];
+					textControl.posY.Value = (decimal) textLayer["position"].ToObject<double[]>()![1];
+					textControl.dimensionX.Value = (decimal) textLayer["size"].ToObject<double[]>()![0];
+					textControl.dimensionY.Value = (decimal) textLayer["size"].ToObject<double[]>()![1];
+					textControl.bmFader1.Value = (int) textLayer["opacity"];
+					textControl.cropLeftNum.Value = (decimal) textLayer["crop"].ToObject<double[]>()![0];
+					textControl.cropRightNum.Value = (decimal) textLayer["crop"].ToObject<double[]>()![1];
+					textControl.cropTopNum.Value = (decimal) textLayer["crop"].ToObject<double[]>()![2];
+					textControl.cropBottomNum.Value = (decimal) textLayer["crop"].ToObject<double[]>()![3];
+					if(textLayer.ContainsKey("color"))
 					{
-						textControl.red.Value = (decimal) jobject3["color"].ToObject<int[]>()![0];
-						textControl.green.Value = (decimal) jobject3["color"].ToObject<int[]>()![1];
-						textControl.blue.Value = (decimal) jobject3["color"].ToObject<int[]>()![2];
+						textControl.red.Value = (decimal) textLayer["color"].ToObject<int[]>()![0];
+						textControl.green.Value = (decimal) textLayer["color"].ToObject<int[]>()![1];
+						textControl.blue.Value = (decimal) textLayer["color"].ToObject<int[]>()![2];
 					}
 
-					if(jobject3.ContainsKey("wrap"))
+					if(textLayer.ContainsKey("wrap"))
 					{
-						textControl.wrap.Checked = (bool) jobject3["wrap"];
+						textControl.wrap.Checked = (bool) textLayer["wrap"];
 					}
 
-					if(jobject3.ContainsKey("wrapWidth"))
+					if(textLayer.ContainsKey("wrapWidth"))
 					{
-						textControl.wrapWidth.Value = (decimal) jobject3["wrapWidth"];
+						textControl.wrapWidth.Value = (decimal) textLayer["wrapWidth"];
 					}
 
-					if(jobject3.ContainsKey("pt"))
+					if(textLayer.ContainsKey("pt"))
 					{
-						textControl.pt.Value = (decimal) jobject3["pt"];
+						textControl.pt.Value = (decimal) textLayer["pt"];
 					}
 
-					if(jobject3.ContainsKey("soft"))
+					if(textLayer.ContainsKey("soft"))
 					{
-						textControl.softLeftNum.Value = (decimal) jobject3["soft"].ToObject<double[]>()![0];
-						textControl.softRightNum.Value = (decimal) jobject3["soft"].ToObject<double[]>()![1];
-						textControl.softTopNum.Value = (decimal) jobject3["soft"].ToObject<double[]>()![2];
-						textControl.softBottomNum.Value = (decimal) jobject3["soft"].ToObject<double[]>()![3];
+						textControl.softLeftNum.Value = (decimal) textLayer["soft"].ToObject<double[]>()![0];
+						textControl.softRightNum.Value = (decimal) textLayer["soft"].ToObject<double[]>()![1];
+						textControl.softTopNum.Value = (decimal) textLayer["soft"].ToObject<double[]>()![2];
+						textControl.softBottomNum.Value = (decimal) textLayer["soft"].ToObject<double[]>()![3];
 					}
 
 					textList.Add(textControl);
@@ -633,29 +633,29 @@ namespace DravoRia
 			}
 
 			// A tab whose playlist control or grid is missing leaves a null in this array.
-			var array1 = new TabPage[list2.Count];
-			var flag2 = config_Control.durationShow.Checked;
-			var num1 = 0;
-			var list3 = new List<string>();
-			for(var j = 0; j < list2.Count; j++)
+			var playlistTabs = new TabPage[playlistKeys.Count];
+			var showDuration = config_Control.durationShow.Checked;
+			var lostEntries = 0;
+			var usedLiveInputs = new List<string>();
+			for(var j = 0; j < playlistKeys.Count; j++)
 			{
 				var tabPage = prepareTabPage();
-				renameTabPage(ref tabPage, list2[j].ToString().Remove(0, 3));
-				var jarray10 = new JArray();
+				renameTabPage(ref tabPage, playlistKeys[j].ToString().Remove(0, 3));
+				var handleRows = new JArray();
 				// In the "name" array, each row has one handle per slot. "files" uses the same
 				// shape and holds the display texts.
-				jarray10 = (JArray) maindoc["playlists"]![list2[j].ToString()]!["name"];
-				JArray? jarray11 = null;
-				if(((JObject) maindoc["playlists"]![list2[j].ToString()]!).ContainsKey("files"))
+				handleRows = (JArray) maindoc["playlists"]![playlistKeys[j].ToString()]!["name"];
+				JArray? displayRows = null;
+				if(((JObject) maindoc["playlists"]![playlistKeys[j].ToString()]!).ContainsKey("files"))
 				{
-					jarray11 = (JArray) maindoc["playlists"]![list2[j].ToString()]!["files"];
+					displayRows = (JArray) maindoc["playlists"]![playlistKeys[j].ToString()]!["files"];
 				}
 
-				var jarray12 = new JArray();
-				var jobject14 = (JObject) maindoc["playlists"]![list2[j].ToString()]!;
-				if(jobject14 != null)
+				var durations = new JArray();
+				var playlistJson = (JObject) maindoc["playlists"]![playlistKeys[j].ToString()]!;
+				if(playlistJson != null)
 				{
-					jarray12 = (JArray) jobject14["duration"];
+					durations = (JArray) playlistJson["duration"];
 					var playlistControl = tabPage.Controls["playlistControl"] as PlaylistControl;
 					if(playlistControl == null)
 					{
@@ -670,155 +670,155 @@ namespace DravoRia
 						}
 						else
 						{
-							checkJsonLoad(playlistControl.Controls["hour"], jobject14["hour"], "midiHour");
-							checkJsonLoad(playlistControl.Controls["minute"], jobject14["minute"], "midiMinute");
-							checkJsonLoad(playlistControl.Controls["second"], jobject14["second"], "midiSecond");
-							checkJsonLoad(playlistControl.Controls["frame"], jobject14["frame"], "midiFrame");
-							checkJsonLoad(playlistControl.Controls["timecodeActive"], jobject14["trigger"],
+							checkJsonLoad(playlistControl.Controls["hour"], playlistJson["hour"], "midiHour");
+							checkJsonLoad(playlistControl.Controls["minute"], playlistJson["minute"], "midiMinute");
+							checkJsonLoad(playlistControl.Controls["second"], playlistJson["second"], "midiSecond");
+							checkJsonLoad(playlistControl.Controls["frame"], playlistJson["frame"], "midiFrame");
+							checkJsonLoad(playlistControl.Controls["timecodeActive"], playlistJson["trigger"],
 								"midiTrigger");
-							checkJsonLoad(playlistControl.Controls["fadeTime"], jobject14["fadeTime"], "fadeTime");
-							checkJsonLoad(playlistControl.Controls["defaultfadeTime"], jobject14["defaultfadeTime"],
+							checkJsonLoad(playlistControl.Controls["fadeTime"], playlistJson["fadeTime"], "fadeTime");
+							checkJsonLoad(playlistControl.Controls["defaultfadeTime"], playlistJson["defaultfadeTime"],
 								"defaultfadeTime");
 							checkJsonLoad(playlistControl.Controls["holdLastFrameChecked"],
-								jobject14["holdLastFrameChecked"],
+								playlistJson["holdLastFrameChecked"],
 								"holdLastFrameChecked");
-							checkJsonLoad(playlistControl.Controls["holdLastFrame"], jobject14["holdLastFrame"],
+							checkJsonLoad(playlistControl.Controls["holdLastFrame"], playlistJson["holdLastFrame"],
 								"holdLastFrame");
-							if(jobject14.ContainsKey("audioFile") &&
-							   json_filenames[jobject14["audioFile"]!.ToString()] != null)
+							if(playlistJson.ContainsKey("audioFile") &&
+							   json_filenames[playlistJson["audioFile"]!.ToString()] != null)
 							{
 								playlistControl.audioFile.Text =
-									json_filenames[jobject14["audioFile"]!.ToString()]!["name"]!
+									json_filenames[playlistJson["audioFile"]!.ToString()]!["name"]!
 										.ToString();
 								playlistControl.audioFile.Tag =
-									json_filenames[jobject14["audioFile"]!.ToString()]!["handle"]!
+									json_filenames[playlistJson["audioFile"]!.ToString()]!["handle"]!
 										.ToString();
 							}
 
 							// The row count comes from "duration". The "name" array and "files"
 							// array must both have at least that many rows, and each row at least
 							// slotsList.Count entries.
-							for(var i = 0; i < jarray12.Count; i++)
+							for(var i = 0; i < durations.Count; i++)
 							{
-								var index1 = dataGridView.Rows.Add();
-								var dataGridViewRow = dataGridView.Rows[index1];
+								var rowIndex = dataGridView.Rows.Add();
+								var dataGridViewRow = dataGridView.Rows[rowIndex];
 								if(dataGridViewRow == null)
 								{
 									debugger_write(null, "this should never happen!");
 								}
 								else
 								{
-									var jarray13 = (JArray) jarray10[i];
+									var rowHandles = (JArray) handleRows[i];
 									for(var m = 0; m <= slotsList.Count - 1; m++)
 									{
 										// Cell 0 is not used for slot content. Slot m is in column
 										// m + 1, and the duration is in column slotsList.Count +
 										// 1.
-										var dataGridViewCell = dataGridViewRow.Cells[m + 1];
-										var array2 = jarray13[m].ToString();
-										var jobject15 = getJsonKey(json_filenames, array2);
-										if(jarray11 != null)
+										var slotCell = dataGridViewRow.Cells[m + 1];
+										var cellHandle = rowHandles[m].ToString();
+										var fileEntry = getJsonKey(json_filenames, cellHandle);
+										if(displayRows != null)
 										{
-											var array3 = jarray11[i][m].ToString();
-											dataGridViewCell.Tag = array2;
-											dataGridViewCell.Value = array3;
+											var displayText = displayRows[i][m].ToString();
+											slotCell.Tag = cellHandle;
+											slotCell.Value = displayText;
 											// An empty handle with a non-empty display text means
 											// the content was lost. Only this case is added to the
 											// "Playlistentrys Not Found" count.
-											if(array2 == "" && array3 != "")
+											if(cellHandle == "" && displayText != "")
 											{
-												dataGridViewCell.Style.BackColor = Color.Red;
-												num1++;
+												slotCell.Style.BackColor = Color.Red;
+												lostEntries++;
 											}
-											else if(array2.Contains("liveinput|"))
+											else if(cellHandle.Contains("liveinput|"))
 											{
-												list3.Add(array2.Replace("liveinput|", ""));
+												usedLiveInputs.Add(cellHandle.Replace("liveinput|", ""));
 											}
-											else if(!json_subCompositions.ContainsKey(array2) &&
-											        !json_webresource.ContainsKey(array2) &&
-											        jarray13[m].ToString() != "" &&
-											        (jobject15 == null || jobject15["state"]!.ToString() == "file not found"))
+											else if(!json_subCompositions.ContainsKey(cellHandle) &&
+											        !json_webresource.ContainsKey(cellHandle) &&
+											        rowHandles[m].ToString() != "" &&
+											        (fileEntry == null || fileEntry["state"]!.ToString() == "file not found"))
 											{
-												dataGridViewCell.Style.BackColor = Color.Red;
+												slotCell.Style.BackColor = Color.Red;
 											}
 										}
 										else
 										{
-											dataGridViewCell.Tag = array2;
-											if(array2 != "" && jobject15 != null && jobject15["name"] != null)
+											slotCell.Tag = cellHandle;
+											if(cellHandle != "" && fileEntry != null && fileEntry["name"] != null)
 											{
-												dataGridViewCell.Value = jobject15["name"];
+												slotCell.Value = fileEntry["name"];
 											}
 											else
 											{
-												dataGridViewCell.Value = array2;
+												slotCell.Value = cellHandle;
 											}
 										}
 									}
 
-									if(flag2)
+									if(showDuration)
 									{
-										var dataGridViewCell2 = dataGridViewRow.Cells[slotsList.Count + 1];
+										var durationCell = dataGridViewRow.Cells[slotsList.Count + 1];
 										// In duration display mode, the value is treated as whole
 										// seconds. For example, 90 is shown as 00:01:30.
-										var num2 = (int) jarray12[i];
-										dataGridViewCell2.Value = TimeSpan.FromSeconds(num2);
+										var seconds = (int) durations[i];
+										durationCell.Value = TimeSpan.FromSeconds(seconds);
 									}
 									else
 									{
-										dataGridViewRow.Cells[slotsList.Count + 1].Value = jarray12[i];
+										dataGridViewRow.Cells[slotsList.Count + 1].Value = durations[i];
 									}
 								}
 							}
 
-							if(jobject14.ContainsKey("columnWidth"))
+							if(playlistJson.ContainsKey("columnWidth"))
 							{
-								var jarray14 = (JArray) jobject14["columnWidth"];
+								var columnWidths = (JArray) playlistJson["columnWidth"];
 								// Saved widths beyond the number of current columns are ignored.
 								// Columns without a saved width keep their present size.
 								for(var col = 0; col < dataGridView.ColumnCount; col++)
 								{
-									if(jarray14.Count <= col)
+									if(columnWidths.Count <= col)
 									{
 										continue;
 									}
 
-									dataGridView.Columns[col].Width = (int) jarray14[col];
+									dataGridView.Columns[col].Width = (int) columnWidths[col];
 								}
 							}
 
-							checkJsonLoad(playlistControl.Controls["startOffset"], jobject14["startOffset"],
+							checkJsonLoad(playlistControl.Controls["startOffset"], playlistJson["startOffset"],
 								"startOffset");
 							playlistControl.setFirstRow();
-							array1[j] = tabPage;
+							playlistTabs[j] = tabPage;
 						}
 					}
 				}
 			}
 
-			tabControl1.TabPages.AddRange(array1);
+			tabControl1.TabPages.AddRange(playlistTabs);
 			refreshPlaylistCBEntrys();
 			setPlaylistToolstrip();
 			tabControl1.Refresh();
-			var count = config_Control.matrixFlow.Controls.Count;
-			var num3 = 0;
+			var matrixControlCount = config_Control.matrixFlow.Controls.Count;
+			var disposedCount = 0;
 			// Count is taken once before the loop. Each Dispose removes index 0, so the loop
 			// empties the panel without skipping controls.
-			while(num3 < count)
+			while(disposedCount < matrixControlCount)
 			{
 				config_Control.matrixFlow.Controls[0].Dispose();
-				num3++;
+				disposedCount++;
 			}
 
 			if(maindoc.ContainsKey("matrixCommands"))
 			{
-				var jarray15 = (JArray) maindoc["matrixCommands"];
-				for(var j = 0; j < jarray15.Count; j++)
+				var savedMatrixCommands = (JArray) maindoc["matrixCommands"];
+				for(var j = 0; j < savedMatrixCommands.Count; j++)
 				{
 					var matrixControl = new ControlsV2.Config.Matrix.MatrixControl();
 					matrixControl.init(this);
-					matrixControl.nameLbl.Text = (string) jarray15[j]["name"];
-					matrixControl.matrixCommand.Text = (string) jarray15[j]["command"];
+					matrixControl.nameLbl.Text = (string) savedMatrixCommands[j]["name"];
+					matrixControl.matrixCommand.Text = (string) savedMatrixCommands[j]["command"];
 					matrixControl.setNameBtn();
 					config_Control.matrixFlow.Controls.Add(matrixControl);
 				}
@@ -827,17 +827,17 @@ namespace DravoRia
 			config_Control.clearClients();
 			if(maindoc.ContainsKey("clients"))
 			{
-				var jarray16 = (JArray) maindoc["clients"];
-				for(var j = 0; j < jarray16.Count(); j++)
+				var savedClients = (JArray) maindoc["clients"];
+				for(var j = 0; j < savedClients.Count(); j++)
 				{
-					config_Control.addClient((JObject) jarray16[j]);
+					config_Control.addClient((JObject) savedClients[j]);
 				}
 
 				// Failover settings are applied in a second pass, so every client already exists
 				// when one refers to another by index.
-				for(var j = 0; j < jarray16.Count(); j++)
+				for(var j = 0; j < savedClients.Count(); j++)
 				{
-					config_Control.addClientFailover((JObject) jarray16[j], j);
+					config_Control.addClientFailover((JObject) savedClients[j], j);
 				}
 			}
 			else
@@ -845,43 +845,43 @@ namespace DravoRia
 				// Older files without a client list fall back to Main and Backup built from the
 				// separate IP keys. The same JObject is reused, which is acceptable only if
 				// addClient reads its values at once.
-				var jobject16 = new JObject();
-				jobject16["nameClient"] = "Main";
-				jobject16["ipClient"] = maindoc["ip-adress_master"];
-				config_Control.addClient(jobject16);
-				jobject16["nameClient"] = "Backup";
-				jobject16["ipClient"] = maindoc["ip-adress_backup"];
-				config_Control.addClient(jobject16);
+				var fallbackClient = new JObject();
+				fallbackClient["nameClient"] = "Main";
+				fallbackClient["ipClient"] = maindoc["ip-adress_master"];
+				config_Control.addClient(fallbackClient);
+				fallbackClient["nameClient"] = "Backup";
+				fallbackClient["ipClient"] = maindoc["ip-adress_backup"];
+				config_Control.addClient(fallbackClient);
 			}
 
 			var client = new UdpClient();
 			// Broadcasts "BM_Restart" on UDP port 8054 to the local network. This happens before
 			// connect is clicked.
-			var iPEndPoint = new IPEndPoint(IPAddress.Parse(broadcastAddress), 8054);
+			var broadcastEndPoint = new IPEndPoint(IPAddress.Parse(broadcastAddress), 8054);
 			var bytes = Encoding.ASCII.GetBytes("BM_Restart");
-			client.Send(bytes, bytes.Length, iPEndPoint);
+			client.Send(bytes, bytes.Length, broadcastEndPoint);
 			client.Close();
 			client.Dispose();
 			connect.PerformClick();
 			check_content(treeView.Nodes["Project"]);
-			var dataGridView2 = (DataGridView) colorCorrection.Controls["dgw"];
-			dataGridView2.Rows.Clear();
+			var colorCorrectionGrid = (DataGridView) colorCorrection.Controls["dgw"];
+			colorCorrectionGrid.Rows.Clear();
 			if(maindoc.ContainsKey("colorCorrection"))
 			{
-				var jarray17 = (JArray) maindoc["colorCorrection"];
-				for(var j = 0; j < jarray17.Count(); j++)
+				var correctionRows = (JArray) maindoc["colorCorrection"];
+				for(var j = 0; j < correctionRows.Count(); j++)
 				{
-					var jarray18 = (JArray) jarray17[j];
-					var index2 = dataGridView2.Rows.Add();
+					var correctionRow = (JArray) correctionRows[j];
+					var correctionRowIndex = colorCorrectionGrid.Rows.Add();
 					// The last element of each row is not a cell. It is stored as the row's Tag
 					// below. Element 0 is a string, and elements 1 up to Count-2 are integers.
-					for(var i = 0; i < jarray18.Count() - 1; i++)
+					for(var i = 0; i < correctionRow.Count() - 1; i++)
 					{
 						if(i > 0)
 						{
 							try
 							{
-								dataGridView2.Rows[index2].Cells[i].Value = (int) jarray18[i];
+								colorCorrectionGrid.Rows[correctionRowIndex].Cells[i].Value = (int) correctionRow[i];
 								continue;
 							}
 							catch(Exception ex)
@@ -889,15 +889,15 @@ namespace DravoRia
 								debugger_write(ex, "Can't import Color Correction. Please Control values.");
 								// A value that cannot be read as an integer falls back to 128, so
 								// the load continues.
-								dataGridView2.Rows[index2].Cells[i].Value = 128;
+								colorCorrectionGrid.Rows[correctionRowIndex].Cells[i].Value = 128;
 								continue;
 							}
 						}
 
-						dataGridView2.Rows[index2].Cells[i].Value = (string) jarray18[i];
+						colorCorrectionGrid.Rows[correctionRowIndex].Cells[i].Value = (string) correctionRow[i];
 					}
 
-					dataGridView2.Rows[index2].Cells[0].Tag = (string) jarray18[jarray18.Count() - 1];
+					colorCorrectionGrid.Rows[correctionRowIndex].Cells[0].Tag = (string) correctionRow[correctionRow.Count() - 1];
 				}
 			}
 
@@ -908,13 +908,13 @@ namespace DravoRia
 
 			if(maindoc.ContainsKey("customControl"))
 			{
-				var jarray19 = (JArray) maindoc["customControl"];
-				for(var j = 0; j < jarray19.Count; j++)
+				var savedCustomControls = (JArray) maindoc["customControl"];
+				for(var j = 0; j < savedCustomControls.Count; j++)
 				{
-					var jobject17 = (JObject) jarray19[j];
-					if(jobject17.ContainsKey("command"))
+					var controlEntry = (JObject) savedCustomControls[j];
+					if(controlEntry.ContainsKey("command"))
 					{
-						var text2 = (string) jobject17["command"];
+						var command = (string) controlEntry["command"];
 						// Overlay tags in saved commands are replaced with overlay names. The
 						// overlays must therefore be loaded before this point.
 						for(var m = 0; m < overlayList.Count; m++)
@@ -923,21 +923,21 @@ namespace DravoRia
 							var overlayWithName = overlayList[m].getOverlayWithName();
 							for(var k = 0; k < overlayWithTag.Length; k++)
 							{
-								text2 = text2.Replace(overlayWithTag[k], overlayWithName[k]);
+								command = command.Replace(overlayWithTag[k], overlayWithName[k]);
 							}
 						}
 
-						jobject17["command"] = text2;
+						controlEntry["command"] = command;
 					}
 
-					string? text3;
-					if((text3 = (string) jobject17["control"]) != null)
+					string? controlType;
+					if((controlType = (string) controlEntry["control"]) != null)
 					{
-						if(text3 == "label")
+						if(controlType == "label")
 						{
 							var label = new Label();
-							label.Tag = (string) jobject17["command"];
-							label.Location = new Point((int) jobject17["xPos"], (int) jobject17["yPos"]);
+							label.Tag = (string) controlEntry["command"];
+							label.Location = new Point((int) controlEntry["xPos"], (int) controlEntry["yPos"]);
 							label.ForeColor = Color.FromArgb(43, 182, 115);
 							label.BackColor = Color.Transparent;
 							label.AutoSize = true;
@@ -950,11 +950,11 @@ namespace DravoRia
 							continue;
 						}
 
-						if(text3 == "fader")
+						if(controlType == "fader")
 						{
 							var bmfader = new ControlsV2._00Generic.BMFader();
-							bmfader.Tag = (string) jobject17["command"];
-							bmfader.Location = new Point((int) jobject17["xPos"], (int) jobject17["yPos"]);
+							bmfader.Tag = (string) controlEntry["command"];
+							bmfader.Location = new Point((int) controlEntry["xPos"], (int) controlEntry["yPos"]);
 							bmfader.ContextMenuStrip = customControlItem;
 							bmfader.BackColor = Color.FromArgb(54, 64, 64);
 							bmfader.ValueChanged += CustomControl_ValueChanged;
@@ -964,14 +964,14 @@ namespace DravoRia
 							bmfader.MouseMove += CustomControlMove_MouseMove;
 							// Minimum and Maximum are set before Value, so Value is checked
 							// against the saved range.
-							bmfader.Minimum = (int) jobject17["min"];
-							bmfader.Maximum = (int) jobject17["max"];
-							bmfader.Width = (int) jobject17["width"];
-							bmfader.Height = (int) jobject17["height"];
-							bmfader.Value = (int) jobject17["value"];
-							if(jobject17.ContainsKey("name"))
+							bmfader.Minimum = (int) controlEntry["min"];
+							bmfader.Maximum = (int) controlEntry["max"];
+							bmfader.Width = (int) controlEntry["width"];
+							bmfader.Height = (int) controlEntry["height"];
+							bmfader.Value = (int) controlEntry["value"];
+							if(controlEntry.ContainsKey("name"))
 							{
-								bmfader.Name = (string) jobject17["name"];
+								bmfader.Name = (string) controlEntry["name"];
 							}
 							else
 							{
@@ -982,11 +982,11 @@ namespace DravoRia
 							continue;
 						}
 
-						if(text3 == "numeric")
+						if(controlType == "numeric")
 						{
 							var bmnumericUpDown = new ControlsV2._00Generic.BMNumericUpDown();
-							bmnumericUpDown.Tag = (string) jobject17["command"];
-							bmnumericUpDown.Location = new Point((int) jobject17["xPos"], (int) jobject17["yPos"]);
+							bmnumericUpDown.Tag = (string) controlEntry["command"];
+							bmnumericUpDown.Location = new Point((int) controlEntry["xPos"], (int) controlEntry["yPos"]);
 							bmnumericUpDown.ContextMenuStrip = customControlItem;
 							bmnumericUpDown.BackColor = Color.FromArgb(54, 64, 64);
 							bmnumericUpDown.ValueChanged += CustomControl_ValueChanged;
@@ -998,13 +998,13 @@ namespace DravoRia
 							bmnumericUpDown.BackColor = Color.FromArgb(24, 34, 34);
 							bmnumericUpDown.BorderColor = Color.FromArgb(43, 182, 115);
 							bmnumericUpDown.BorderWidth = 1f;
-							bmnumericUpDown.Minimum = (int) jobject17["min"];
-							bmnumericUpDown.Maximum = (int) jobject17["max"];
-							bmnumericUpDown.Value = (int) jobject17["value"];
+							bmnumericUpDown.Minimum = (int) controlEntry["min"];
+							bmnumericUpDown.Maximum = (int) controlEntry["max"];
+							bmnumericUpDown.Value = (int) controlEntry["value"];
 							bmnumericUpDown.Width = 50;
-							if(jobject17.ContainsKey("name"))
+							if(controlEntry.ContainsKey("name"))
 							{
-								bmnumericUpDown.Name = (string) jobject17["name"];
+								bmnumericUpDown.Name = (string) controlEntry["name"];
 							}
 							else
 							{
@@ -1015,17 +1015,17 @@ namespace DravoRia
 							continue;
 						}
 
-						if(text3 == "btn")
+						if(controlType == "btn")
 						{
 							var bmbutton = new ControlsV2._00Generic.BMButton();
-							bmbutton.Tag = (string) jobject17["command"];
-							bmbutton.Location = new Point((int) jobject17["xPos"], (int) jobject17["yPos"]);
+							bmbutton.Tag = (string) controlEntry["command"];
+							bmbutton.Location = new Point((int) controlEntry["xPos"], (int) controlEntry["yPos"]);
 							bmbutton.ContextMenuStrip = customControlItem;
 							bmbutton.MouseEnter += CustomControl_MouseEnter;
 							bmbutton.MouseDown += CustomControl_MouseDown;
 							bmbutton.MouseUp += CustomControl_MouseUp;
 							bmbutton.MouseMove += CustomControlMove_MouseMove;
-							bmbutton.Size = new Size((int) jobject17["width"], (int) jobject17["height"]);
+							bmbutton.Size = new Size((int) controlEntry["width"], (int) controlEntry["height"]);
 							bmbutton.ForeColor = Color.FromArgb(43, 182, 115);
 							bmbutton.BackColor = Color.FromArgb(24, 34, 34);
 							bmbutton.FlatAppearance.BorderColor = Color.FromArgb(43, 182, 115);
@@ -1033,12 +1033,12 @@ namespace DravoRia
 							bmbutton.FlatAppearance.MouseOverBackColor = Color.FromArgb(43, 182, 115);
 							bmbutton.FlatAppearance.BorderSize = 1;
 							bmbutton.FlatStyle = FlatStyle.Flat;
-							bmbutton.Text = (string) jobject17["text"];
+							bmbutton.Text = (string) controlEntry["text"];
 							bmbutton.MouseLeave += CustomControl_MouseLeave;
 							bmbutton.Click += CustomControl_Click;
-							if(jobject17.ContainsKey("name"))
+							if(controlEntry.ContainsKey("name"))
 							{
-								bmbutton.Name = (string) jobject17["name"];
+								bmbutton.Name = (string) controlEntry["name"];
 							}
 							else
 							{
@@ -1055,37 +1055,37 @@ namespace DravoRia
 
 			// The first two variable rows, which save skips, are kept. The count excludes the
 			// grid's final row. Removing at index 2 repeatedly deletes every later user row.
-			var num4 = config_Control.dgw_variable.Rows.Count - 1;
-			var num5 = 2;
-			while(num5 < num4)
+			var variableRowCount = config_Control.dgw_variable.Rows.Count - 1;
+			var removedRows = 2;
+			while(removedRows < variableRowCount)
 			{
 				config_Control.dgw_variable.Rows.RemoveAt(2);
-				num5++;
+				removedRows++;
 			}
 
-			var list4 = new List<string>();
+			var existingVariables = new List<string>();
 			for(var j = 0; j < config_Control.dgw_variable.RowCount; j++)
 			{
 				var value = config_Control.dgw_variable.Rows[j].Cells[0].Value;
 				if(value != null)
 				{
-					list4.Add(value.ToString());
+					existingVariables.Add(value.ToString());
 				}
 			}
 
 			if(maindoc.ContainsKey("userVariable"))
 			{
-				var jarray20 = (JArray) maindoc["userVariable"];
-				for(var j = 0; j < jarray20.Count; j++)
+				var savedVariables = (JArray) maindoc["userVariable"];
+				for(var j = 0; j < savedVariables.Count; j++)
 				{
-					var name = jarray20[j]["variable"].ToString();
+					var name = savedVariables[j]["variable"].ToString();
 					// A saved variable whose name is already in the grid is skipped, so built-in
 					// rows are not duplicated.
-					if(list4.Find(x => x.Equals(name)) == null)
+					if(existingVariables.Find(existingName => existingName.Equals(name)) == null)
 					{
-						var index3 = config_Control.dgw_variable.Rows.Add();
-						config_Control.dgw_variable.Rows[index3].Cells[0].Value = name;
-						config_Control.dgw_variable.Rows[index3].Cells[1].Value = jarray20[j]["value"].ToString();
+						var variableRowIndex = config_Control.dgw_variable.Rows.Add();
+						config_Control.dgw_variable.Rows[variableRowIndex].Cells[0].Value = name;
+						config_Control.dgw_variable.Rows[variableRowIndex].Cells[1].Value = savedVariables[j]["value"].ToString();
 					}
 				}
 			}
@@ -1136,57 +1136,57 @@ namespace DravoRia
 
 				if(maindoc.ContainsKey("schedule"))
 				{
-					var jarray221 = (JArray) maindoc["schedule"];
-					for(var j = 0; j < jarray221.Count(); j++)
+					var savedSchedules = (JArray) maindoc["schedule"];
+					for(var j = 0; j < savedSchedules.Count(); j++)
 					{
-						var jobject18 = (JObject) jarray221[j];
-						var scheduleControl2 = new ControlsV2.Config.Schedule.schedule_control();
-						scheduleControl2.init(this);
+						var scheduleEntry = (JObject) savedSchedules[j];
+						var newScheduleControl = new ControlsV2.Config.Schedule.schedule_control();
+						newScheduleControl.init(this);
 						// Building this DateTime throws on an invalid saved date.
-						scheduleControl2.dateTimePicker1.Value = new DateTime((int) jobject18["year"],
-							(int) jobject18["month"],
-							(int) jobject18["day"],
-							(int) jobject18["hour"],
-							(int) jobject18["minute"],
+						newScheduleControl.dateTimePicker1.Value = new DateTime((int) scheduleEntry["year"],
+							(int) scheduleEntry["month"],
+							(int) scheduleEntry["day"],
+							(int) scheduleEntry["hour"],
+							(int) scheduleEntry["minute"],
 							0);
-						scheduleControl2.active.Checked = (bool) jobject18["active"];
-						scheduleControl2.code.Text = (string) jobject18["code"];
-						schedulerControl.Controls.Add(scheduleControl2);
+						newScheduleControl.active.Checked = (bool) scheduleEntry["active"];
+						newScheduleControl.code.Text = (string) scheduleEntry["code"];
+						schedulerControl.Controls.Add(newScheduleControl);
 					}
 				}
 			}
 
 			// Multirotations are created only for entries with files, handle, width and height.
 			// Entries missing any of these are skipped.
-			foreach(var jproperty2 in json_multirotation.Children().OfType<JProperty>().Where(jproperty =>
-				         jproperty.Value["files"] != null && jproperty.Value["handle"] != null &&
-				         jproperty.Value["width"] != null && jproperty.Value["height"] != null))
+			foreach(var multirotationEntry in json_multirotation.Children().OfType<JProperty>().Where(candidate =>
+				         candidate.Value["files"] != null && candidate.Value["handle"] != null &&
+				         candidate.Value["width"] != null && candidate.Value["height"] != null))
 			{
-				createMulti((JArray) jproperty2.Value["files"],
-					(string) jproperty2.Value["handle"],
-					(int) jproperty2.Value["width"],
-					(int) jproperty2.Value["height"]);
+				createMulti((JArray) multirotationEntry.Value["files"],
+					(string) multirotationEntry.Value["handle"],
+					(int) multirotationEntry.Value["width"],
+					(int) multirotationEntry.Value["height"]);
 			}
 
 			// One message covers both kinds of loss: playlist cells without a handle, and media
 			// files missing on disk.
-			if(num1 > 0 || list1.Count > 0)
+			if(lostEntries > 0 || missingFiles.Count > 0)
 			{
-				var text4 = "Load File. Missing Files: " + Environment.NewLine;
-				if(num1 > 0)
+				var missingMessage = "Load File. Missing Files: " + Environment.NewLine;
+				if(lostEntries > 0)
 				{
-					text4 = text4 + num1 + " Playlistentrys Not Found" + Environment.NewLine;
+					missingMessage = missingMessage + lostEntries + " Playlistentrys Not Found" + Environment.NewLine;
 				}
 
-				if(list1.Count > 0)
+				if(missingFiles.Count > 0)
 				{
-					text4 = text4 + list1.Count + " Contentfiles Not Found" + Environment.NewLine;
-					string text5 = string.Join(", ", list1.ToArray());
-					text4 += text5;
+					missingMessage = missingMessage + missingFiles.Count + " Contentfiles Not Found" + Environment.NewLine;
+					string missingList = string.Join(", ", missingFiles.ToArray());
+					missingMessage += missingList;
 				}
 
-				write_gui_info(text4);
-				MessageBox.Show(text4, "Attention!");
+				write_gui_info(missingMessage);
+				MessageBox.Show(missingMessage, "Attention!");
 			}
 
 			write_gui_info("Load OK.");
