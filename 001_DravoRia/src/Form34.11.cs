@@ -14,7 +14,7 @@ namespace DravoRia
         private System.Timers.Timer clock;
 
         /// <summary>
-        /// The designer's pages are placeholders; Form1_Load and the project load add the real
+        /// The designer's pages are placeholders; Form34_Load and the project load add the real
         /// playlist tabs.
         /// </summary>
         private void initTabControl()

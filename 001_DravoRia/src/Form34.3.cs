@@ -285,7 +285,7 @@ namespace DravoRia
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Form34_Load(object sender, EventArgs e)
         {
             upload.Enabled = true;
             timer2.Enabled = true;

@@ -880,7 +880,7 @@ namespace DravoRia
             }
         }
 
-        private void Form33_KeyDown(object sender, KeyEventArgs e)
+        private void Form34_KeyDown(object sender, KeyEventArgs e)
         {
             // Ctrl+S runs the same code as the Save menu item.
             if (e.Control && e.KeyCode == Keys.S) {

@@ -851,8 +851,8 @@ namespace DravoRia
             this.Name = "Form34";
             this.Text = "LED Board Control";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form34_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form33_KeyDown);
+            this.Load += new System.EventHandler(this.Form34_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form34_KeyDown);
             this.menuStrip1.ResumeLayout(false);
             this.tableLayoutPanel2.ResumeLayout(false);
             this.tableLayoutPanel1.ResumeLayout(false);

@@ -125,7 +125,7 @@ namespace DravoRia.Tests
                 skinArchive("Night", "SKIN_ARCHIVE_PASSWORD");
                 File.WriteAllText(Path.Combine(common, "Skin.txt"), "Night");
 
-                // As the form's constructor and Form1_Load take it.
+                // As the form's constructor and Form34_Load take it.
                 string name = File.ReadAllText(Path.Combine(common, "Skin.txt"));
                 Assert.Equal("Skin Load Success", skinning("decompress", Path.Combine(common, "Skins", name + ".bmskin"), main.form));
                 Assert.True(File.Exists(Path.Combine((string)skinning("getAppFolder"), "skin.json")));
