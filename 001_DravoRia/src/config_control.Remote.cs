@@ -128,7 +128,7 @@ namespace DravoRia
 
         /// <summary>
         /// Rows 0 and 1 are the built-in variables time and date, kept by a new show and not
-        /// saved (Form34_Save.cs, Form34.7.cs); the clock fills their values.
+        /// saved (Form34_Save.cs, Form34.PlaylistTabsAndUpload.cs); the clock fills their values.
         /// </summary>
         private void initVariables()
         {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace DravoRia.Tests
 {
-    // Job 5: the playlist tabs and their rows; every test starts from and leaves a new show.
+    // The playlist tabs and their rows; every test starts from and leaves a new show.
     [Collection("Main form")]
     public class PlaylistTests : IDisposable
     {
