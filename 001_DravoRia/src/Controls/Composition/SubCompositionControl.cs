@@ -127,7 +127,7 @@ namespace DravoRia.Controls.Composition
                 }
                 else
                 {
-                    m_json["duration"] = Convert.ToInt32(this.dgw.Rows[0].Cells[this.dgw.Columns.Count - 1].Value);
+                    m_json["duration"] = Convert.ToInt32(durationValue);
                 }
                 m_json["canPaused"] = this.pauseSub.Checked;
                 m_json["canPausedEvents"] = this.pauseSubEvent.Checked;
