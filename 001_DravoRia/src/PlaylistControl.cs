@@ -2562,17 +2562,7 @@ namespace DravoRia
                     if ((dgw.Parent.Parent as TabPage).Text == mainForm.player1.playlist_play_now_label.Text)
                     {
                         mainForm.player1.jumb_cb.Items.Clear();
-                        for (int i = 0; i < dgw.RowCount; i++)
-                        {
-                            if (dgw.Rows[i].Cells[1].Value != null)
-                            {
-                                mainForm.player1.jumb_cb.Items.Add(dgw.Rows[i].Cells[0].Value.ToString() + ".-" + dgw.Rows[i].Cells[1].Value.ToString());
-                            }
-                            else
-                            {
-                                mainForm.player1.jumb_cb.Items.Add(dgw.Rows[i].Cells[0].Value.ToString() + ".-");
-                            }
-                        }
+                        mainForm.player1.jumb_cb.Items.AddRange(getJumpNames());
                         setFirstRow();
                     }
                 }
