@@ -200,17 +200,7 @@ namespace DravoRia
 
                     if (dgw_row == -1)
                     {
-                        if (dgw.InvokeRequired)
-                        {
-                            dgw.BeginInvoke(new Action(() =>
-                            {
-                                dgw_row = dgw.Rows.Add();
-                            }));
-                        }
-                        else
-                        {
-                            dgw_row = dgw.Rows.Add();
-                        }
+                        dgw_row = dgw.Rows.Add();
                         dgw.Rows[dgw_row].Cells[0].Value = mainForm.json_filenames[handle]["name"];
                         dgw.Rows[dgw_row].Cells[0].Tag = handle;
                     }
