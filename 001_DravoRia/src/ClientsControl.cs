@@ -745,6 +745,11 @@ namespace DravoRia
                         read();
                         Thread.Sleep(50); // wait before calls client
 
+                        // The connection is flagged as connected before the setup sends below, so
+                        // other code that checks connected will address this client during setup.
+                        sendFail = 0;
+                        connected = true;
+
                         //Get Load Balancing NIC Name
                         IPEndPoint localEP = (IPEndPoint)client.Client.LocalEndPoint;
                         NetworkInterface net = mainForm.getNetworkAdapterByIp(localEP.Address.ToString());
@@ -817,11 +822,6 @@ namespace DravoRia
                             stateLb.ForeColor = Color.FromName("Green");
                             stateLb.Text = "Online";
                         }));
-
-                        // The connection is flagged as connected before the setup sends below, so
-                        // other code that checks connected will address this client during setup.
-                        sendFail = 0;
-                        connected = true;
 
                         //Get The Client Info
                         if (mainForm.m_useQueue)
