@@ -240,8 +240,8 @@ namespace DravoRia
                 {
                     for (var i = 0; i < dgw.SelectedCells.Count; i++)
                     {
-                        // Delete leaves column 0 and the duration column unchanged.
-                        if (dgw.SelectedCells[i].ColumnIndex != 0 && dgw.SelectedCells[i].ColumnIndex != dgw.Columns.Count - 1)
+                        // Delete leaves the duration column unchanged.
+                        if (dgw.SelectedCells[i].ColumnIndex != dgw.Columns.Count - 1)
                         {
                             dgw.SelectedCells[i].Style.BackColor = System.Drawing.Color.White;
                             dgw.SelectedCells[i].Value = "";
@@ -367,7 +367,8 @@ namespace DravoRia
             // Only the duration column is checked, because the slot columns are read-only.
             if (e.ColumnIndex == dgw.Columns.Count - 1)
             {
-                Regex rgx_number = new Regex(@"^[0-9]+$");
+                // At most eight digits a part, so that no part overflows Int32 nor a sum TimeSpan.
+                Regex rgx_number = new Regex(@"^[0-9]{1,8}$");
 
                 if (dgw.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                 {

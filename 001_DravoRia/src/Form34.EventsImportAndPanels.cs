@@ -216,8 +216,8 @@ namespace DravoRia
       {
          json_filenames.Remove(treeNode.Name);
          foreach (TabPage tab in this.tabControl1.TabPages) {
-            // Only a grid placed directly on the tab under the name "dgw" is searched.
-            var plc = tab.Controls["dgw"] as DataGridView;
+            // The grid "dgw" sits in the tab's playlistControl.
+            var plc = tab.Controls["playlistControl"]?.Controls["dgw"] as DataGridView;
             if (plc == null) continue;
             for (int y = 0; y < plc.RowCount; y++)
             {
@@ -585,16 +585,17 @@ namespace DravoRia
                      var tempJson = json_filenames[node.Name] as Newtonsoft.Json.Linq.JObject;
                      if (tempJson != null)
                      {
-                        tempJson["codec"] = "image";
-                        tempJson["duration"] = config_Control.getDefaultTimePictures();
-                        tempJson["width"] = iInfo.width;
-                        tempJson["height"] = iInfo.height;
+                        // A broken file (iInfo null) is stored as failed with zeroed fields.
+                        tempJson["codec"] = iInfo != null ? "image" : "fail";
+                        tempJson["duration"] = iInfo != null ? config_Control.getDefaultTimePictures() : 0;
+                        tempJson["width"] = iInfo?.width ?? 0;
+                        tempJson["height"] = iInfo?.height ?? 0;
                                     // fps is overwritten only if the entry already has that key,
                                     // and images always store 0.
                                     if (tempJson.ContainsKey("fps")) {
                                         tempJson["fps"] = 0;
                                     }
-                                    tempJson["state"] = "ok";
+                                    tempJson["state"] = iInfo != null ? "ok" : "fail";
                      }
                   }
                   else
@@ -635,15 +636,16 @@ namespace DravoRia
                      var tempJson = json_filenames[node.Name] as Newtonsoft.Json.Linq.JObject;
                      if (tempJson != null)
                      {
-                        tempJson["codec"] = vInfo.codec_name;
-                        tempJson["duration"] = vInfo.duration;
-                        tempJson["width"] = vInfo.width;
-                        tempJson["height"] = vInfo.height;
+                        // A broken file (vInfo null) is stored as failed with zeroed fields.
+                        tempJson["codec"] = vInfo?.codec_name ?? "fail";
+                        tempJson["duration"] = vInfo?.duration ?? 0;
+                        tempJson["width"] = vInfo?.width ?? 0;
+                        tempJson["height"] = vInfo?.height ?? 0;
                                     if (tempJson.ContainsKey("fps"))
                                     {
-                                        tempJson["fps"] = vInfo.frameRate;
+                                        tempJson["fps"] = vInfo?.frameRate ?? 0;
                                     }
-                                    tempJson["state"] = "ok";
+                                    tempJson["state"] = vInfo != null ? "ok" : "fail";
                                 }
                   }
                   else

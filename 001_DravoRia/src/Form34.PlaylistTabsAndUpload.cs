@@ -416,6 +416,7 @@ namespace DravoRia {
 													var image = Image.FromFile(json_filenames[array[i].ToString()]["fullname"].ToString());
 													g.DrawImage(image, xpos, 0, (int)json_filenames[array[i].ToString()]["width"], (int)json_filenames[array[i].ToString()]["height"]);
 													xpos += (int)json_filenames[array[i].ToString()]["width"];
+													image.Dispose();
 													check = true;
 												} else {
 													debugger_write(null, json_filenames[array[i].ToString()]["fullname"].ToString() + " is Missing on System!");
@@ -553,7 +554,8 @@ namespace DravoRia {
 							if (worker.CancellationPending == false) {
 								if (file_transfer.Rows.Count > 0) {
 									if (file_transfer.InvokeRequired) {
-										file_transfer.BeginInvoke(new Action(() => {
+										// Waits for the row to go, so the next run reads its own row 0.
+										file_transfer.Invoke(new Action(() => {
 											try {
 												file_transfer.Rows.RemoveAt(0);
 											} catch (Exception) {
@@ -685,6 +687,7 @@ namespace DravoRia {
 		}
 
 		public void lightwareSendCommand(MatrixControl controlName) {
+			lock (tcp_client_lock)
 			try {
 				// The whole ping plus connect must finish within 200 ms. If it does not, the
 				// command is dropped, although the connect may still finish later and set
@@ -732,6 +735,7 @@ namespace DravoRia {
 		}
 
 		private void thread_lightwareToMain(string controllName) {
+			lock (tcp_client_lock)
 			try {
 				if (!Task.Run(connect_to_lightware).Wait(200)) {
 					debugger_write(null, "Could not connect on Matrix Port!");
@@ -876,7 +880,7 @@ namespace DravoRia {
 		private void replaceEntrysToolStripMenuItem_Click(object sender, EventArgs e) {
 			var treeView = treeControl.treeView1;
 			try {
-				DataGridView DGV = (DataGridView)tabControl1.SelectedTab.Controls["dgw"];
+				DataGridView DGV = (DataGridView)tabControl1.SelectedTab.Controls["playlistControl"]?.Controls["dgw"];
 				if (DGV != null) {
 					if (DGV.CurrentCell == null) {
 						return;

@@ -310,7 +310,7 @@ namespace DravoRia
                     if(value != null)
                     {
                         JArray files = ((JArray)value["files"]);
-                        if ((files != null) && (files.Count() >= indexNew) && (files.Count() >= indexOld))
+                        if ((files != null) && (files.Count() > indexNew) && (files.Count() > indexOld))
                         {
                             var swap = files[indexOld];
                             files[indexOld] = files[indexNew];

@@ -225,10 +225,11 @@ namespace DravoRia
                                         }
                                     }
                                     files.Add(rowTmp);
-                                    // The duration column sits right after the last slot;
-                                    // Convert.ToInt16 throws for values over 32767 or for text
-                                    // that is not a number, which aborts the bundle.
-                                    duration.Add(Convert.ToInt16(dgw.Rows[i].Cells[slotsList.Count + 1].Value));
+                                    // The duration column sits right after the last slot and
+                                    // holds a TimeSpan when durationShow is on; Convert.ToInt16
+                                    // throws for values over 32767 or for text that is not a
+                                    // number, which aborts the bundle.
+                                    duration.Add(Convert.ToInt16(config_Control.durationShow.Checked ? TimeSpan.Parse(dgw.Rows[i].Cells[slotsList.Count + 1].Value.ToString()).TotalSeconds : dgw.Rows[i].Cells[slotsList.Count + 1].Value));
                                 }
                                 string num = "";
 
@@ -452,9 +453,7 @@ namespace DravoRia
 
         private void NetworkChange_NetworkAddressChanged(object sender, EventArgs e)
         {
-            // The scan stops at the first known adapter: if its status is unchanged the whole
-            // handler returns, and after handling a changed one the loop breaks. Changes on later
-            // adapters in the list are therefore seen only when earlier ones differ.
+            // Each adapter is compared with its recorded status; an unchanged one is passed over.
             foreach (var networkAdapter in NetworkInterface.GetAllNetworkInterfaces())
             {
                 bool found = false;
@@ -464,7 +463,8 @@ namespace DravoRia
                     {
                         if(availableNetworks[i].Value.OperationalStatus == networkAdapter.OperationalStatus)
                         {
-                            return;
+                            found = true;
+                            break;
                         }
                         debugger_write(null, "Network Changed! " + networkAdapter.Name + " Operation Status: " + networkAdapter.OperationalStatus.ToString() + " Speed: " + networkAdapter.Speed.ToString());
                         availableNetworks.RemoveAt(i);
@@ -498,7 +498,7 @@ namespace DravoRia
                         break;
                     }
                 }
-                if (found) { break; }
+                if (found) { continue; }
 
                 // An adapter name not seen before is recorded as newly added.
                 var msg_availb = "Network Interface Added: " + networkAdapter.Name + " - State: " + networkAdapter.OperationalStatus.ToString() + (networkAdapter.OperationalStatus == OperationalStatus.Up ? " Speed: " + networkAdapter.Speed.ToString() : "");

@@ -31,6 +31,8 @@ namespace DravoRia
 
         }
         private TcpClient client, client_backup, tcp_client;
+        // Sends to the matrix share tcp_client, so they run one at a time.
+        private readonly object tcp_client_lock = new object();
         private UdpClient syncClient = null;
         private JObject json_playlists = new JObject();
         public int playlist_event_position = 0;

@@ -1884,7 +1884,8 @@ namespace DravoRia
             {
                 if (dgw[e.ColumnIndex, e.RowIndex].Value != null)
                 {
-                    Regex regex = new Regex(@"^[0-9]+$");
+                    // At most eight digits a part, so that no part overflows Int32 nor a sum TimeSpan.
+                    Regex regex = new Regex(@"^[0-9]{1,8}$");
                     string[] splitter = dgw[e.ColumnIndex, e.RowIndex].Value.ToString().Split(':');
                     // Split always returns at least one element, so the else branch below never
                     // runs.

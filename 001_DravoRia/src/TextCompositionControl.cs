@@ -337,9 +337,9 @@ namespace DravoRia
                 {
                     for (int j = 0; j < dgw.SelectedCells.Count; j++)
                     {
-                        // Delete clears neither column 0 nor the Duration column. It sets Tag to
-                        // "" rather than null, and saving writes both as "".
-                        if (dgw.SelectedCells[j].ColumnIndex != 0 && dgw.SelectedCells[j].ColumnIndex != dgw.Columns.Count - 1)
+                        // Delete leaves the Duration column unchanged. It sets Tag to "" rather
+                        // than null, and saving writes both as "".
+                        if (dgw.SelectedCells[j].ColumnIndex != dgw.Columns.Count - 1)
                         {
                             dgw.SelectedCells[j].Style.BackColor = Color.White;
                             dgw.SelectedCells[j].Value = "";
@@ -470,7 +470,8 @@ namespace DravoRia
             {
                 if (dgw.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                 {
-                    Regex regex = new Regex("^[0-9]+$");
+                    // At most eight digits a part, so that no part overflows Int32 nor a sum TimeSpan.
+                    Regex regex = new Regex("^[0-9]{1,8}$");
                     string[] numbers = dgw.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Split(':');
                     if (numbers.Length > 0)
                     {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
@@ -499,6 +500,49 @@ namespace DravoRia.Tests
                 Assert.Null(show.find("opacitySlot", null, 0));
                 Assert.NotNull(show.find("setOpacity", p => (int)p["id"] == 4, 0));
                 Assert.Null(show.find("setOpacity", null, 1));
+            }
+        }
+
+        /// <summary>An adapter as the program recorded it, with another status than it has now.</summary>
+        class RecordedAdapter : NetworkInterface
+        {
+            readonly string name;
+            readonly OperationalStatus status;
+
+            public RecordedAdapter(string name, OperationalStatus status)
+            {
+                this.name = name;
+                this.status = status;
+            }
+
+            public override string Name => name;
+            public override OperationalStatus OperationalStatus => status;
+        }
+
+        [Fact]
+        public void ANetworkChangeIsSeenOnEachAdapterNotOnlyOnTheFirst()
+        {
+            NetworkInterface[] adapters = NetworkInterface.GetAllNetworkInterfaces();
+            NetworkInterface last = adapters.Last();
+            List<KeyValuePair<string, NetworkInterface>> recorded = main.form.availableNetworks.ToList();
+            try
+            {
+                main.ui_(() =>
+                {
+                    main.form.availableNetworks.Clear();
+                    main.form.availableNetworks.AddRange(adapters.Select(a => new KeyValuePair<string, NetworkInterface>(a.Name, a != last ? a : new RecordedAdapter(a.Name, a.OperationalStatus == OperationalStatus.Up ? OperationalStatus.Down : OperationalStatus.Up))));
+                });
+                int before = main.ui_(() => main.form.debugger.TextLength);
+                main.call("NetworkChange_NetworkAddressChanged", null, EventArgs.Empty);
+                Assert.Contains("Network Changed! " + last.Name + " ", main.ui_(() => main.form.debugger.Text.Substring(before)));
+            }
+            finally
+            {
+                main.ui_(() =>
+                {
+                    main.form.availableNetworks.Clear();
+                    main.form.availableNetworks.AddRange(recorded);
+                });
             }
         }
     }

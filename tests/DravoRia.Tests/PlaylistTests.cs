@@ -202,6 +202,9 @@ namespace DravoRia.Tests
             Assert.Equal(3, rows.Length);
             // The first column starts as Nr - Time, whose running time gives the playlist's total.
             Assert.Equal("00:00:30", main.ui_(() => gui.field<Label>(playlist, "playlist_duration").Text));
+            // A number too long for a duration leaves the one before.
+            gui.type(grid, 2, "123456789012");
+            Assert.Equal("10", main.ui_(() => grid.Rows[0].Cells[2].Value.ToString()));
         }
 
         [Fact]

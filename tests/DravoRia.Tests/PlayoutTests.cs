@@ -99,6 +99,13 @@ namespace DravoRia.Tests
                 });
                 show.waitFor("setPath", path(0, "a.png"));
 
+                // The old OSC port's gotoNr counts the rows from 1, so 3 is the last.
+                show.clear();
+                BM_OSC.OSCSender osc = new BM_OSC.OSCSender("127.0.0.1", 12123);
+                osc.Send(new BM_OSC.OscMessage("/osc/gotoNr/3"));
+                osc.Close();
+                show.waitFor("setPath", path(1, "c.png"));
+
                 // A row inserted in the playlist on air joins the jump list.
                 new Gui(main).pressCell(playlist.getDgw(), 0, 1);
                 main.ui_(() => playlist.btn_insert.PerformClick());

@@ -138,6 +138,18 @@ namespace DravoRia.Tests
             Assert.Equal("file not found", (string)file(s)["state"]);
             Assert.Equal("media_broken.png", main.ui_(() => node(s).ImageKey));
 
+            // Asked to keep the node, a reload of a file that can't be read marks its entry failed.
+            string clip = gui.make("clip.mp4", "-f lavfi -i testsrc=size=320x240:rate=25 -t 1 -pix_fmt yuv420p");
+            gui.drop(clip);
+            string c = handle("clip.mp4");
+            File.WriteAllText(clip, "no media here");
+            gui.press(node(s));
+            foreach ((string media, string entry) in new[] { (still, s), (clip, c) })
+            {
+                Assert.Same(node(entry), main.ui_(() => form.import_file(media, node(entry), true, false, true)));
+                Assert.Equal(new object[] { "fail", "fail", 0 }, new object[] { (string)file(entry)["codec"], (string)file(entry)["state"], (int)file(entry)["width"] });
+            }
+
             gui.make("still.png", "-f lavfi -i color=red:size=128x96 -frames:v 1");
             gui.menu(treeControl, "reloadToolStripMenuItem");
             Assert.Equal(new object[] { "ok", 128, 96, "media.png" }, new object[] { (string)file(s)["state"], (int)file(s)["width"], (int)file(s)["height"], main.ui_(() => node(s).ImageKey) });
@@ -193,6 +205,13 @@ namespace DravoRia.Tests
             gui.press(node(c));
             gui.dropOn(grid, 1);
             gui.type(grid, 2, "95");
+            // A number too long for a duration leaves the one before; Delete empties the first slot
+            // like any other.
+            gui.type(grid, 2, "123456789012");
+            gui.press(node(s));
+            gui.dropOn(grid, 0);
+            gui.pressCell(grid, 0, 0);
+            gui.key(grid, Keys.Delete);
             main.ui_(() => treeControl.composition.close_btn.PerformClick());
             Assert.Equal(new[] { "", c }, form.json_compositions[comp]["files"].Select(f => (string)f));
             Assert.Equal(95, (int)form.json_compositions[comp]["duration"]);
@@ -200,10 +219,15 @@ namespace DravoRia.Tests
             string text = gui.create("TextComposition", "toolStripMenuItem2");
             gui.show(text);
             gui.press(node(s));
-            gui.dropOn(gui.editorGrid(treeControl.textcomposition), 0);
+            grid = gui.editorGrid(treeControl.textcomposition);
+            gui.dropOn(grid, 0);
+            gui.press(node(s));
+            gui.dropOn(grid, 1);
+            gui.pressCell(grid, 0, 0);
+            gui.key(grid, Keys.Delete);
             gui.type(gui.editorGrid(treeControl.textcomposition, "dgw2"), 0, "Hello");
             main.ui_(() => treeControl.textcomposition.close_btn.PerformClick());
-            Assert.Equal(new[] { s, "" }, form.json_textcompositions[text]["files"].Select(f => (string)f));
+            Assert.Equal(new[] { "", s }, form.json_textcompositions[text]["files"].Select(f => (string)f));
             Assert.Equal("Hello", (string)form.json_textcompositions[text]["text"][0]["text"]);
             Assert.Equal("New Text Composition", (string)form.json_textcompositions[text]["name"]);
 
@@ -265,6 +289,29 @@ namespace DravoRia.Tests
             Assert.Empty(form.json_multirotation);
             Assert.Empty(form.json_webresource);
             Assert.False(File.Exists(bitmap));
+        }
+
+        [Fact]
+        public void ASlotDraggedUpTakesItsPlaceAndACompositionMadeBeforeItStaysAsItWas()
+        {
+            gui.addSlot();
+            gui.addSlot();
+            string comp = gui.create("Composition", "addComposition");
+            gui.show(comp);
+            main.ui_(() => treeControl.composition.close_btn.PerformClick());
+            gui.addSlot();
+
+            // The third slot dropped on the upper half of the second, as the mouse drops it.
+            FlowLayoutPanel panel = gui.field<FlowLayoutPanel>(form.config_Control.slotsCont, "slotsPanel1");
+            SlotsElement third = form.slotsList[2];
+            main.inConfig("slots", config =>
+            {
+                Control second = panel.Controls[1];
+                Point p = panel.PointToScreen(new Point(second.Left + 5, second.Top + 5));
+                gui.raise(panel, "OnDragDrop", new DragEventArgs(new DataObject(third), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+            });
+            Assert.Same(third, form.slotsList[1]);
+            Assert.Equal(new[] { "", "" }, form.json_compositions[comp]["files"].Select(f => (string)f));
         }
 
         [Fact]

@@ -267,10 +267,13 @@ namespace DravoRia.Tests
             });
         }
     
-        [Fact]
-        public void BundleCopiesTheMediaIntoItsFolderAndWritesTheProject()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void BundleCopiesTheMediaIntoItsFolderAndWritesTheProject(bool durationsAsTime)
         {
             string handle = buildShow();
+            main.ui_(() => form.config_Control.durationShow.Checked = durationsAsTime);
             string name = "bundle-" + Guid.NewGuid().ToString("N");
             string file = Path.Combine(folder, name + ".bm");
             string bundle = "C:/content/" + name;

@@ -206,10 +206,7 @@ namespace DravoRia.Tests
             }
         }
 
-        /// <summary>
-        /// Waits for a send to end with its last line: sends share the form's one connection to
-        /// the matrix, so a user's next click comes after it.
-        /// </summary>
+        /// <summary>Waits for a send to end with its last line and its link to the matrix to close.</summary>
         void sent(StandIn matrix, string last)
         {
             Assert.True(matrix.waitFor(l => l.EndsWith(last)) && main.waitFor(() => main.get<System.Net.Sockets.TcpClient>("tcp_client") == null), string.Join("\n", matrix.lines));
@@ -231,12 +228,19 @@ namespace DravoRia.Tests
                     });
                     main.inConfig("matrix", config => ((Button)command.Controls.Find("sendBtn", true)[0]).PerformClick());
                     sent(matrix, "#route 2 2");
-                    main.ui_(() => main.get<Button>("btn_matrix_main").PerformClick());
+                    // Main and backup clicked one right after the other: each send has the link to
+                    // itself, whichever goes first.
+                    main.ui_(() =>
+                    {
+                        main.get<Button>("btn_matrix_main").PerformClick();
+                        main.get<Button>("btn_matrix_backup").PerformClick();
+                    });
                     sent(matrix, "main 2");
-                    main.ui_(() => main.get<Button>("btn_matrix_backup").PerformClick());
                     sent(matrix, "backup 1");
 
-                    Assert.Equal(new[] { "#route 1 1", "#route 2 2", "main 1", "main 2", "backup 1" }, matrixLines(matrix));
+                    string[] lines = matrixLines(matrix);
+                    Assert.Equal(new[] { "#route 1 1", "#route 2 2" }, lines.Take(2));
+                    Assert.Contains(string.Join("|", lines.Skip(2)), new[] { "main 1|main 2|backup 1", "backup 1|main 1|main 2" });
                 }
                 finally
                 {

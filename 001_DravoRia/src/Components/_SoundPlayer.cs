@@ -32,12 +32,10 @@ namespace DravoRia.Components
 
         public void play()
         {
-            // m_isPlaying is only cleared by stop or clear, so after a one-shot sound ends, play
-            // does nothing until stop is called.
+            // Nothing tells when a one-shot sound ends, so only a running loop sets m_isPlaying.
             if (m_player == null || m_isPlaying)
                 return;
 
-            m_isPlaying = true;
             m_player.Play();
         }
 

@@ -364,7 +364,7 @@ namespace DravoRia.Remoting
                         }
 
                         int nr = Convert.ToInt32(e.address.Split('/')[3]);
-                        if (mainForm.player1.jumb_cb.Items.Count > nr)
+                        if (nr > 0 && mainForm.player1.jumb_cb.Items.Count >= nr)
                         {
                             mainForm.player1.jumb_cb.SelectedIndex = nr - 1;
                             mainForm.player1.jump_button.BeginInvoke(new Action(() =>
