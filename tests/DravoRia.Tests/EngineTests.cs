@@ -532,9 +532,8 @@ namespace DravoRia.Tests
                     main.form.availableNetworks.Clear();
                     main.form.availableNetworks.AddRange(adapters.Select(a => new KeyValuePair<string, NetworkInterface>(a.Name, a != last ? a : new RecordedAdapter(a.Name, a.OperationalStatus == OperationalStatus.Up ? OperationalStatus.Down : OperationalStatus.Up))));
                 });
-                int before = main.ui_(() => main.form.debugger.TextLength);
-                main.call("NetworkChange_NetworkAddressChanged", null, EventArgs.Empty);
-                Assert.Contains("Network Changed! " + last.Name + " ", main.ui_(() => main.form.debugger.Text.Substring(before)));
+                string log = new Gui(main).log(() => main.call("NetworkChange_NetworkAddressChanged", null, EventArgs.Empty));
+                Assert.Contains("Network Changed! " + last.Name + " ", log);
             }
             finally
             {
